@@ -501,7 +501,7 @@ namespace SelsaRo.U8.OrderCenter.OmsDevRef
                 string returnState = string.Empty;
                 OmsRefDataHandle omsref = new OmsRefDataHandle(returnstr);
                 //列表型
-                if (omsref.GetcTpltype().ToLower() == EnumRefDataType.List.ToString())
+                if (omsref.GetcTpltype().ToLower() == EnumRefDataType.table.ToString())
                 {
                     if (JsonUtils.ParseJsonResponse(returnstr, ref returnState))
                     {
@@ -536,11 +536,11 @@ namespace SelsaRo.U8.OrderCenter.OmsDevRef
                         #endregion
                     }
                 }
-                else if (omsref.GetcTpltype().ToLower() == EnumRefDataType.Tree.ToString())
+                else if (omsref.GetcTpltype().ToLower() == EnumRefDataType.tree.ToString())
                 {
                     #region 维护参照数据和分页信息至数据字典
                     retDic.Add("treeData", omsref.GetTreeData());
-                    retDic.Add("refDataType", EnumRefDataType.Tree.ToString());
+                    retDic.Add("refDataType", EnumRefDataType.tree.ToString());
                     return retDic;
                     #endregion
                 }

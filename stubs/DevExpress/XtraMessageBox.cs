@@ -1,0 +1,30 @@
+// Stand-in for DevExpress.XtraEditors.XtraMessageBox (not served by any registry): only the Show
+// overloads that DevTips calls, each handing its arguments on to System.Windows.Forms.MessageBox.
+using System.Windows.Forms;
+
+namespace DevExpress.XtraEditors
+{
+    public static class XtraMessageBox
+    {
+        public static DialogResult Show(string text)
+        {
+            return MessageBox.Show(text);
+        }
+        public static DialogResult Show(string text, string caption)
+        {
+            return MessageBox.Show(text, caption);
+        }
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
+        {
+            return MessageBox.Show(text, caption, buttons, icon);
+        }
+        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
+        {
+            return MessageBox.Show(owner, text, caption, buttons, icon);
+        }
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton)
+        {
+            return MessageBox.Show(text, caption, buttons, icon, defaultButton);
+        }
+    }
+}
