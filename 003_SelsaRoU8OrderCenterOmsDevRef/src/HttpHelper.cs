@@ -11,11 +11,7 @@ namespace SelsaRo.U8.OrderCenter.HttpHelper
     /// </summary>
     public static class HttpHelper
     {
-        public static string OMSUrl
-        {
-            get { return ConfigurationManager.AppSettings["OMSUrl"]; }
-            set { ConfigurationManager.AppSettings["OMSUrl"] = value; }
-        }
+        public static string OMSUrl = ConfigurationManager.AppSettings["OMSUrl"];
 
         public static string OMSGet(string url, string param)
         {
