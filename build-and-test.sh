@@ -7,7 +7,7 @@ need=""
 for p in mono-complete xvfb xauth; do dpkg -s "$p" >/dev/null 2>&1 || need="$need $p"; done
 if [ -n "$need" ]; then apt-get update -qq && DEBIAN_FRONTEND=noninteractive apt-get install -y -qq $need >/dev/null; fi
 dotnet build OrderCenter.slnx -nologo -v q
-runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
+runner=tests/bin/Debug/net48/xunit.console.exe
 export MONO_IOMAP=all
 set +e
 xvfb-run -a mono "$runner" tests/bin/Debug/net48/OrderCenter.Tests.dll -noshadow -parallel none | tee /tmp/ordercenter-tests.log

@@ -90,7 +90,7 @@ namespace WebUpdateClient
                 LogManager.WriteLogFile(" 此处获取电商的安装路径 APPFILES ");
                 string type = GetInstallpath(info.filepath);
 
-                string path = type + "\\" + info.filepath.Substring(info.filepath.IndexOf("/") + 1, info.filepath.Length - info.filepath.IndexOf("/") - 1);
+                string path = type + "\\" + info.filepath.Substring(info.filepath.IndexOf("\\") + 1, info.filepath.Length - info.filepath.IndexOf("\\") - 1);
 
                 if (!IsInsideFolder(type, path))
                 {
