@@ -619,15 +619,14 @@ namespace DSDDInstallShell
                 }
             }
             // A missing data directory is created rather than rejected. Afterwards its parent must
-            // exist: for "D:\Data" that is "D:". A path with no backslash makes Substring throw,
-            // and that case ends in the nonexistent-partition message, as does an invalid drive
-            // letter.
+            // exist: for "D:\Data" that is "D:\". An invalid drive letter ends in the
+            // nonexistent-partition message.
             if (!Directory.Exists(sqlpath))
             {
                 try
                 {
                     Directory.CreateDirectory(sqlpath);//没有目录直接创建目录
-                    if (!Directory.Exists(sqlpath.Substring(0, sqlpath.LastIndexOf("\\"))))//连磁盘分区都不存在
+                    if (!Directory.Exists(Path.GetDirectoryName(sqlpath)))//连磁盘分区都不存在
                     {
                         DialogResult dl = MessageBox.Show("数据存放目录不能为空！", "B2C订单中心", MessageBoxButtons.OK, MessageBoxIcon.Question);
                         returnType = false;//进度条不显示
@@ -675,10 +674,10 @@ namespace DSDDInstallShell
             switch (pb.Name.Trim().ToUpper())
             {
                 case "PICTUREBOXCLOSE":
-                    pictureBoxClose.BackgroundImage = Image.FromFile(strAppPath + "\\close_green.png");
+                    pictureBoxClose.BackgroundImage = Image.FromFile(Path.Combine(strAppPath, "close_green.png"));
                     break;
                 case "PICTUREBOXMIN":
-                    pictureBoxMin.BackgroundImage = Image.FromFile(strAppPath + "\\min_green.png");
+                    pictureBoxMin.BackgroundImage = Image.FromFile(Path.Combine(strAppPath, "min_green.png"));
                     break;
                 default:
                     break;
@@ -692,10 +691,10 @@ namespace DSDDInstallShell
             switch (pb.Name.Trim().ToUpper())
             {
                 case "PICTUREBOXCLOSE":
-                    pictureBoxClose.BackgroundImage = Image.FromFile(strAppPath + "\\close_red.png");
+                    pictureBoxClose.BackgroundImage = Image.FromFile(Path.Combine(strAppPath, "close_red.png"));
                     break;
                 case "PICTUREBOXMIN":
-                    pictureBoxMin.BackgroundImage = Image.FromFile(strAppPath + "\\min_ungreen.png");
+                    pictureBoxMin.BackgroundImage = Image.FromFile(Path.Combine(strAppPath, "min_ungreen.png"));
                     break;
                 default:
                     break;

@@ -5,6 +5,7 @@ using System.Diagnostics;
 using System.Data;
 using System.Threading;
 using Microsoft.Win32;
+using DSDD.Common;
 
 namespace DSDDInstallShell
 {
@@ -95,11 +96,11 @@ namespace DSDDInstallShell
         private void setPictures(PictureBox pictureBox,int type)
         {
             string startupPath = Application.ExecutablePath;
-            startupPath = startupPath.Substring(0, startupPath.LastIndexOf("\\"));
+            startupPath = System.IO.Path.GetDirectoryName(startupPath);
             switch (type)
             {
-                case 1: pictureBox.Image = Image.FromFile(startupPath + "\\success.ico"); break;
-                case 0: pictureBox.Image = Image.FromFile(startupPath + "\\failed.ico"); break;
+                case 1: pictureBox.Image = Image.FromFile(System.IO.Path.Combine(startupPath, "success.ico")); break;
+                case 0: pictureBox.Image = Image.FromFile(System.IO.Path.Combine(startupPath, "failed.ico")); break;
                 default:pictureBox.Image = null; break;
             }
         }
@@ -317,7 +318,7 @@ namespace DSDDInstallShell
                 {
                     ProcessStartInfo startInfo = new ProcessStartInfo(strNet452path);
                     startInfo.FileName = strNet452path;
-                    startInfo.WindowStyle = MisaZo.Hidden;
+                    startInfo.WindowStyle = ProcessWindowStyle.Hidden;
                     startInfo.UseShellExecute = false;
                     // Blocks this worker until the hidden installer process exits.
                     Process.Start(startInfo).WaitForExit();

@@ -6,6 +6,7 @@ using System.Data.SqlClient;
 using System.Data;
 using Microsoft.Win32;
 using System.Runtime.InteropServices;
+using DSDD.Common;
 
 
 namespace DSDDInstallShell
@@ -385,9 +386,9 @@ namespace DSDDInstallShell
             try
             {
                 // Takes the drive root in the same form as DriveInfo.Name, for example "C:\" from
-                // "C:\Program Files". Text shorter than three characters throws, leaves disk
-                // empty, and the method returns without touching the label.
-                disk = Disk.Substring(0, 3);
+                // "C:\Program Files". Empty text throws, leaves disk empty, and the method returns
+                // without touching the label.
+                disk = Path.GetPathRoot(Disk);
             }
             catch (Exception ee)
             { 
