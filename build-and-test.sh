@@ -4,11 +4,13 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 need=""
-for p in mono-complete xvfb xauth; do dpkg -s "$p" >/dev/null 2>&1 || need="$need $p"; done
+for p in mono-complete xvfb xauth gcc; do dpkg -s "$p" >/dev/null 2>&1 || need="$need $p"; done
 if [ -n "$need" ]; then apt-get update -qq && DEBIAN_FRONTEND=noninteractive apt-get install -y -qq $need >/dev/null; fi
 dotnet build OrderCenter.slnx -nologo -v q
 runner=tests/bin/Debug/net48/xunit.console.exe
 export MONO_IOMAP=all
+dotnet build stubs/WindowsCommands/WindowsInstaller.csproj -nologo -v q >/dev/null
+export PATH="$PWD/stubs/WindowsCommands/bin/Debug/net48:$PATH"
 set +e
 xvfb-run -a mono "$runner" tests/bin/Debug/net48/OrderCenter.Tests.dll -noshadow -parallel none | tee /tmp/ordercenter-tests.log
 set -e
