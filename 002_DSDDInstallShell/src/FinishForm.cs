@@ -1,4 +1,3 @@
-using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
 using DSDD.Common;
@@ -58,7 +57,7 @@ namespace DSDDInstallShell
 
         public void ShutDownWindows()
         {
-            Process.Start("shutdown.exe", "-r -t 0");
+            new EnviromentCheck().ShutdownMachine();
         }
     }
 }
