@@ -9,7 +9,6 @@ if [ -n "$need" ]; then apt-get update -qq && DEBIAN_FRONTEND=noninteractive apt
 dotnet build OrderCenter.slnx -nologo -v q
 runner=tests/bin/Debug/net48/xunit.console.exe
 export MONO_IOMAP=all
-dotnet build stubs/WindowsCommands/WindowsInstaller.csproj -nologo -v q >/dev/null
 export PATH="$PWD/stubs/WindowsCommands/bin/Debug/net48:$PATH"
 set +e
 xvfb-run -a mono "$runner" tests/bin/Debug/net48/OrderCenter.Tests.dll -noshadow -parallel none | tee /tmp/ordercenter-tests.log

@@ -172,7 +172,7 @@ namespace OrderCenter.Tests
             string target = Path.Combine(fx.Folder, "app");
             int statements = fx.Server.Statements.Count;
             DSDDMainForm form = WizardToInstall(target);
-            FinishForm finish = Assert.IsType<FinishForm>(Page(form));
+            Assert.IsType<FinishForm>(Page(form));
             Assert.True(File.Exists(Path.Combine(target, "BAK", "UFMonitor.bak")));
             Assert.True(new InstallForm(false).isSuccessInstalled(EnviromentCheck.DSDDProductCode));
             Assert.Equal(statements, fx.Server.Statements.Count);
