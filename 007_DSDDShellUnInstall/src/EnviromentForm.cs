@@ -8,6 +8,8 @@ using Microsoft.Win32;
 using System.Security;
 using System.Threading;
 using IWshRuntimeLibrary;
+using DSDD.Common;
+using DSDDInstallShell;
 
 namespace DSDDShellUnInstall
 {
@@ -102,15 +104,15 @@ namespace DSDDShellUnInstall
         {
             // The success and failure icons are loaded from the folder that holds the executable.
             string url = Application.ExecutablePath;//获取执行的路径        
-            url = url.Substring(0, url.LastIndexOf("\\"));
+            url = Path.GetDirectoryName(url);
             switch (type)
             {
                 case 1:
-                    pictureBox.Image = Image.FromFile(url + "\\success.ico");//正确的小打勾
+                    pictureBox.Image = Image.FromFile(Path.Combine(url, "success.ico"));//正确的小打勾
 
                     break;
                 case 0:
-                    pictureBox.Image = Image.FromFile(url + "\\failed.ico");  //错误的小打叉
+                    pictureBox.Image = Image.FromFile(Path.Combine(url, "failed.ico"));  //错误的小打叉
                     break;
                 default:
                     pictureBox.Image = null;
@@ -335,7 +337,7 @@ namespace DSDDShellUnInstall
                 {
                     ProcessStartInfo info = new ProcessStartInfo(execstr);//当安装了U8执行U8软件的安装
                     info.FileName = execstr;
-                    info.WindowStyle = MisaZo.Hidden;
+                    info.WindowStyle = ProcessWindowStyle.Hidden;
                     info.UseShellExecute = false;
                     // Blocks this worker thread until the installer exits, so the check that
                     // follows sees the finished result.

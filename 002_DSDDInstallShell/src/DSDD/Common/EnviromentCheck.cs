@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Windows.Forms;
 using Microsoft.Win32;
 
 namespace DSDD.Common
@@ -15,6 +16,8 @@ namespace DSDD.Common
         //控制面板"添加删除程序"中的安装记录
         public const string UninstallKey = "Microsoft\\Windows\\CurrentVersion\\Uninstall\\";
         public const string ShortCutName = "B2C订单中心.lnk";
+        //控制面板中显示的产品名称
+        public const string DisplayName = "B2C订单中心";
 
         /// <summary>
         /// 进程是否在运行；onlyCheck为false时结束这些进程
@@ -49,6 +52,58 @@ namespace DSDD.Common
         public bool CheckInstallDSDD(string productCode)
         {
             return Registry.LocalMachine.OpenSubKey(SoftwareKey() + UninstallKey + productCode) != null;
+        }
+
+        //卸载程序的检测，结果显示在label上
+        public bool CheckInstallDSDD(string productCode, Label label)
+        {
+            bool installed = CheckInstallDSDD(productCode);
+            label.Text = installed ? "检测到旧版本，正在卸载..." : "未检测到旧版本";
+            return installed;
+        }
+
+        //安装完成时记录的安装路径，未记录时返回""
+        public string GetInstallDSDDinstallpath()
+        {
+            RegistryKey key = Registry.LocalMachine.OpenSubKey(SoftwareKey() + "DSDD\\CurrentInstPath");
+            return key == null ? "" : Convert.ToString(key.GetValue(""));
+        }
+
+        //删除目录及其子目录中的所有文件，正在删除的文件显示在label上
+        public void DeleteAllFileDSDD(string path, Label label)
+        {
+            if (!Directory.Exists(path)) return;
+            foreach (string file in Directory.GetFiles(path, "*", SearchOption.AllDirectories))
+            {
+                label.Text = "正在删除" + file;
+                File.Delete(file);
+            }
+        }
+
+        //由深到浅删除已清空的子目录，最后删除目录本身
+        public void DeleteAllDirectoryDSDD(string path)
+        {
+            if (!Directory.Exists(path)) return;
+            foreach (string dir in Directory.GetDirectories(path))
+            {
+                DeleteAllDirectoryDSDD(dir);
+            }
+            Directory.Delete(path);
+        }
+
+        //删除控制面板"添加删除程序"中以本产品名称登记的其余记录
+        public void DeleteRegisterControlPanel()
+        {
+            RegistryKey uninstall = Registry.LocalMachine.OpenSubKey(SoftwareKey() + UninstallKey.TrimEnd('\\'));
+            if (uninstall == null) return;
+            foreach (string name in uninstall.GetSubKeyNames())
+            {
+                if (Convert.ToString(uninstall.OpenSubKey(name).GetValue("DisplayName")) == DisplayName)
+                {
+                    DeleteKey(SoftwareKey() + UninstallKey + name);
+                }
+            }
+            uninstall.Close();
         }
 
         //删除Windows Installer的安装记录
