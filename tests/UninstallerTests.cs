@@ -20,6 +20,7 @@ namespace OrderCenter.Tests
         {
             InstallerFixture.RemoveInstallRecords();
             Registry.LocalMachine.DeleteSubKeyTree(Uninstall + OtherEntry, false);
+            Registry.LocalMachine.DeleteSubKeyTree(Uninstall + "Unrelated", false);
             Registry.LocalMachine.DeleteSubKeyTree("SOFTWARE\\Selsaro", false);
             if (Directory.Exists(folder)) Directory.Delete(folder, true);
         }
@@ -57,7 +58,6 @@ namespace OrderCenter.Tests
             Assert.Null(Registry.LocalMachine.OpenSubKey(Uninstall + EnviromentCheck.DSDDProductCode));
             Assert.Null(Registry.LocalMachine.OpenSubKey(Uninstall + OtherEntry));
             Assert.NotNull(Registry.LocalMachine.OpenSubKey(Uninstall + "Unrelated"));
-            Registry.LocalMachine.DeleteSubKeyTree(Uninstall + "Unrelated");
             Assert.Null(Registry.LocalMachine.OpenSubKey("SOFTWARE\\DSDD"));
             Assert.Null(Registry.LocalMachine.OpenSubKey(U8Key));
             Assert.False(Directory.Exists(Path.Combine(folder, "ordercenter")));

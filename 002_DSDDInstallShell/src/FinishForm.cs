@@ -50,7 +50,7 @@ namespace DSDDInstallShell
         public void FinishInstall()
         {
             EnviromentCheck checkEnv = new EnviromentCheck();
-            RegistryKey key = Registry.LocalMachine.CreateSubKey(checkEnv.SoftwareKey() + "DSDD\\CurrentInstPath");
+            RegistryKey key = Registry.LocalMachine.CreateSubKey(checkEnv.SoftwareKey() + EnviromentCheck.InstallPathKey);
             key.SetValue("", DSDDMainForm.GETSqlLoginInfor().setuupathinstall);
             key.Close();
         }

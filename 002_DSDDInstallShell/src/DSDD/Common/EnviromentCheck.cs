@@ -16,6 +16,8 @@ namespace DSDD.Common
         //控制面板"添加删除程序"中的安装记录
         public const string UninstallKey = "Microsoft\\Windows\\CurrentVersion\\Uninstall\\";
         public const string ShortCutName = "B2C订单中心.lnk";
+        //安装路径记录在此键的默认值中，安装完成时写入，卸载时读取
+        public const string InstallPathKey = "DSDD\\CurrentInstPath";
         //控制面板中显示的产品名称
         public const string DisplayName = "B2C订单中心";
 
@@ -65,7 +67,7 @@ namespace DSDD.Common
         //安装完成时记录的安装路径，未记录时返回""
         public string GetInstallDSDDinstallpath()
         {
-            RegistryKey key = Registry.LocalMachine.OpenSubKey(SoftwareKey() + "DSDD\\CurrentInstPath");
+            RegistryKey key = Registry.LocalMachine.OpenSubKey(SoftwareKey() + InstallPathKey);
             return key == null ? "" : Convert.ToString(key.GetValue(""));
         }
 
@@ -94,13 +96,17 @@ namespace DSDD.Common
         //删除控制面板"添加删除程序"中以本产品名称登记的其余记录
         public void DeleteRegisterControlPanel()
         {
-            RegistryKey uninstall = Registry.LocalMachine.OpenSubKey(SoftwareKey() + UninstallKey.TrimEnd('\\'));
+            string uninstallKey = SoftwareKey() + UninstallKey;
+            RegistryKey uninstall = Registry.LocalMachine.OpenSubKey(uninstallKey.TrimEnd('\\'));
             if (uninstall == null) return;
             foreach (string name in uninstall.GetSubKeyNames())
             {
-                if (Convert.ToString(uninstall.OpenSubKey(name).GetValue("DisplayName")) == DisplayName)
+                using (RegistryKey entry = uninstall.OpenSubKey(name))
                 {
-                    DeleteKey(SoftwareKey() + UninstallKey + name);
+                    if (Convert.ToString(entry.GetValue("DisplayName")) == DisplayName)
+                    {
+                        DeleteKey(uninstallKey + name);
+                    }
                 }
             }
             uninstall.Close();
