@@ -4,7 +4,7 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 need=""
-for p in mono-complete xvfb xauth gcc; do dpkg -s "$p" >/dev/null 2>&1 || need="$need $p"; done
+for p in mono-complete xvfb xauth gcc fonts-wqy-microhei; do dpkg -s "$p" >/dev/null 2>&1 || need="$need $p"; done
 if [ -n "$need" ]; then apt-get update -qq && DEBIAN_FRONTEND=noninteractive apt-get install -y -qq $need >/dev/null; fi
 dotnet build OrderCenter.slnx -nologo -v q
 runner=tests/bin/Debug/net48/xunit.console.exe

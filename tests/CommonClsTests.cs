@@ -29,6 +29,7 @@ namespace OrderCenter.Tests
             Assert.Equal("not a date", ConvertMethod.FormatDateTime("not a date", "yyyy-mm-dd"));
             Assert.Equal("3.14", ConvertMethod.FormatNumpoint("3.14159", 2));
             Assert.False(ConvertMethod.IsCanConvertToDecimal("x"));
+            Assert.False(ConvertMethod.IsCanConvertToInt("seventy"));
         }
 
         [Fact]

@@ -51,6 +51,9 @@ namespace OrderCenter.Tests
             InstallerFixture.RemoveInstallRecords();
         }
 
+        // The suite's folder, under whose 3rdPrograms the .NET Framework 4.5.2 offer looks for its installer.
+        const string SuiteKey = "SOFTWARE\\Selsaro\\WF\\V8.700\\Install\\CurrentInstPath";
+
         static Control Page(DSDDMainForm form)
         {
             return Field<Panel>(form, "panelMiddle").Controls[0];
@@ -115,6 +118,10 @@ namespace OrderCenter.Tests
             Registry.LocalMachine.DeleteSubKeyTree(InstallerFixture.NetKey + "\\v3.5");
             Click(env, "CheckEnvButtonRect");
             Assert.False(EnviromentForm.EnvChecked());
+            Assert.True(Find<LinkLabel>(env, "linkLabelNetFrameWork").Visible);
+            Registry.LocalMachine.CreateSubKey(SuiteKey).SetValue("", fx.Folder);
+            Assert.Equal(fx.Folder, env.GetU8softpath());
+            Registry.LocalMachine.DeleteSubKeyTree("SOFTWARE\\Selsaro");
             Registry.LocalMachine.CreateSubKey(InstallerFixture.NetKey + "\\v3.5").SetValue("Install", 1);
             env.Close();
         }
@@ -183,15 +190,16 @@ namespace OrderCenter.Tests
         }
 
         [Fact]
-        public void Wizard_RestartChoiceShutsDownWithoutFinishing()
+        public void Wizard_RestartChoiceShutsDownAndRecordsThePath()
         {
-            DSDDMainForm form = WizardToInstall(Path.Combine(fx.Folder, "restart"));
+            string target = Path.Combine(fx.Folder, "restart");
+            DSDDMainForm form = WizardToInstall(target);
             FinishForm finish = Assert.IsType<FinishForm>(Page(form));
             Assert.False(finish.IsRestartWinswosSystem(DSDDMainForm.GETSqlLoginInfor()));
             Find<RadioButton>(finish, "radioButtonRestart").Checked = true;
             Assert.True(finish.IsRestartWinswosSystem(DSDDMainForm.GETSqlLoginInfor()));
             Click(form, "btRectRight");
-            Assert.Null(Registry.LocalMachine.OpenSubKey("SOFTWARE\\DSDD\\CurrentInstPath"));
+            Assert.Equal(target, Registry.LocalMachine.OpenSubKey("SOFTWARE\\DSDD\\CurrentInstPath").GetValue(""));
             Assert.True(form.IsDisposed);
         }
 

@@ -266,7 +266,7 @@ namespace DSDDInstallShell
         public String Detect3264() {
             String directoryName = null;
             String direct = Environment.GetFolderPath(Environment.SpecialFolder.System);
-            String syswow64 = direct.Substring(0, direct.LastIndexOf(@"\")) + @"\SysWOW64";
+            String syswow64 = System.IO.Path.Combine(direct, "..", "SysWOW64");
             if (System.IO.File.Exists(direct + @"\cmd.exe") && System.IO.File.Exists(syswow64 + @"\cmd.exe") && System.IO.File.Exists(syswow64 + @"\msiexec.exe"))
             {
                 directoryName = "64";

@@ -38,6 +38,8 @@ namespace DSDDInstallShell
             this.FormBorderStyle = FormBorderStyle.None;
             this.Name = "FinishForm";
             this.Text = "FinishForm";
+            //此页只在安装成功后显示：无论选择哪一项都先记录安装路径
+            FinishInstall();
         }
 
         //用户是否选择了立即重启

@@ -1,6 +1,7 @@
 // Stand-in for a Windows host's own registry entries: writes into Mono's registry the .NET Framework
 // setup entries that a Windows machine with .NET Framework 3.5 and 4.5.2 holds, which the installer's
-// environment check reads. Run by the README's start command.
+// environment check reads. Run by the README's start command; laid down as the suite's bundled
+// microsoft_dot_net_framework_v452_cn_win-x86-x64.exe, it also stands in for that .NET Framework 4.5.2 installer.
 using Microsoft.Win32;
 
 class NetFrameworkRegistry

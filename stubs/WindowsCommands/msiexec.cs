@@ -1,7 +1,6 @@
-// Stand-in for Windows Installer, run by the msiexec.exe script beside it. The package is a zip: its entry ProductCode names the
-// product, every other entry is a file to lay down under TARGETDIR.
+// Stand-in for Windows Installer, run by the msiexec.exe script beside it. The package is a zip: its entries ProductCode and
+// ProductName name the product, every other entry is a file to lay down under TARGETDIR.
 //   msiexec.exe /i <package> TARGETDIR=<folder> [/qn]  lays the files down and registers the product
-//   msiexec.exe /x <product code> [/qn]                 removes the product's record
 // The record is the product's key under the Windows uninstall list in HKLM, as Windows keeps it.
 using System;
 using System.IO;
@@ -19,13 +18,7 @@ class Msiexec
             if (arg.StartsWith("TARGETDIR=", StringComparison.OrdinalIgnoreCase)) target = arg.Substring(10).Trim('"');
         if (args.Length > 1 && args[0].Equals("/i", StringComparison.OrdinalIgnoreCase))
             return Install(args[1], target);
-        if (args.Length > 1 && args[0].Equals("/x", StringComparison.OrdinalIgnoreCase))
-        {
-            Registry.LocalMachine.DeleteSubKeyTree(Uninstall + args[1], false);
-            Console.WriteLine("msiexec: removed " + args[1]);
-            return 0;
-        }
-        Console.WriteLine("msiexec: usage /i <package> TARGETDIR=<folder> | /x <product code>");
+        Console.WriteLine("msiexec: usage /i <package> TARGETDIR=<folder>");
         return 1639;
     }
 
@@ -36,14 +29,14 @@ class Msiexec
             Console.WriteLine("msiexec: cannot open package " + package);
             return 1619;
         }
-        string productCode;
+        string productCode, productName;
         using (ZipArchive zip = ZipFile.OpenRead(package))
         {
-            using (StreamReader reader = new StreamReader(zip.GetEntry("ProductCode").Open()))
-                productCode = reader.ReadToEnd().Trim();
+            productCode = Read(zip, "ProductCode");
+            productName = Read(zip, "ProductName");
             foreach (ZipArchiveEntry entry in zip.Entries)
             {
-                if (entry.FullName == "ProductCode" || entry.Name == "") continue;
+                if (entry.FullName == "ProductCode" || entry.FullName == "ProductName" || entry.Name == "") continue;
                 string file = Path.Combine(target, entry.FullName.Replace('\\', '/'));
                 Directory.CreateDirectory(Path.GetDirectoryName(file));
                 entry.ExtractToFile(file, true);
@@ -51,11 +44,17 @@ class Msiexec
             }
         }
         RegistryKey key = Registry.LocalMachine.CreateSubKey(Uninstall + productCode);
-        key.SetValue("DisplayName", "B2C订单中心");
+        key.SetValue("DisplayName", productName);
         key.SetValue("InstallLocation", target);
         key.SetValue("UninstallString", "MsiExec.exe /X" + productCode);
         key.Close();
         Console.WriteLine("msiexec: registered " + productCode);
         return 0;
+    }
+
+    static string Read(ZipArchive zip, string name)
+    {
+        using (StreamReader reader = new StreamReader(zip.GetEntry(name).Open()))
+            return reader.ReadToEnd().Trim();
     }
 }

@@ -299,7 +299,7 @@ namespace SelsaRo.U8.OrderCenter.CommonCls.CommonMethod
         {
             try
             {
-                int x = ConvertToInt32(o);
+                int x = Convert.ToInt32(o);
                 return true;
             }
             catch (Exception)
