@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using SelsaRo.U8.OrderCenter.CommonCls;
 using SelsaRo.U8.OrderCenter.CommonCls.CommonMethod;
 using SelsaRo.U8.OrderCenter.CommonCls.Config;
 using SelsaRo.U8.OrderCenter.CommonCls.Enum;
@@ -11,6 +12,13 @@ namespace OrderCenter.Tests
 {
     public class CommonClsTests
     {
+        [Fact]
+        public void DevTips_ShowsTheYesNoBoxAlsoForAnOwner()
+        {
+            Assert.Equal(new[] { "继续吗？" }, FormDriver.CloseBoxes(() => DevTips.ShowMsg("继续吗？", DevTips.MsgType.YesNo)));
+            Assert.Equal(new[] { "继续吗？" }, FormDriver.CloseBoxes(() => DevTips.ShowMsg((System.Windows.Forms.IWin32Window)null, "继续吗？", DevTips.MsgType.YesNo)));
+        }
+
         [Fact]
         public void ConvertMethod_ConvertsAndFormatsValues()
         {
@@ -92,6 +100,10 @@ namespace OrderCenter.Tests
             Assert.Equal(2, cols.Rows.Count);
             Assert.Equal("code", cols.Rows[0]["cName"]);
             Assert.Equal("名称", cols.Rows[1]["cCaption"]);
+
+            // A layout that a DataSet cannot hold gives its own error, not a null table.
+            string nested = json.Replace("{\"cName\":\"code\"", "{\"cName\":\"code\",\"refer\":{\"controls\":[{\"cName\":\"id\"}]}");
+            Assert.Throws<ArgumentException>(() => new ColMapToDataTable(nested).GetRefColsDt());
         }
 
         [Fact]

@@ -37,8 +37,13 @@ namespace OrderCenter.Tests
         public static List<string> Click(Control control, string rectangleField)
         {
             Rectangle r = Field<Rectangle>(control, rectangleField);
+            return ClickAt(control, new Point(r.X + r.Width / 2, r.Y + r.Height / 2));
+        }
+
+        public static List<string> ClickAt(Control control, Point p)
+        {
             return CloseBoxes(() => typeof(Control).GetMethod("OnMouseClick", Any)
-                .Invoke(control, new object[] { new MouseEventArgs(MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0) }));
+                .Invoke(control, new object[] { new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0) }));
         }
 
         /// <summary>Runs action, closing every message box it opens; returns their messages.</summary>
@@ -66,7 +71,7 @@ namespace OrderCenter.Tests
             while (!done() && DateTime.Now < end)
             {
                 Pump(form);
-                System.Threading.Thread.Sleep(50);
+                System.Threading.Thread.Sleep(10);
             }
         }
     }

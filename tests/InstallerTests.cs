@@ -102,16 +102,27 @@ namespace OrderCenter.Tests
             Click(env, "CheckEnvButtonRect");
             Assert.True(EnviromentForm.EnvChecked());
             Assert.NotNull(Find<PictureBox>(env, "pictureBoxNetFrameWork").Image);
+            ClickAt(env, new System.Drawing.Point(5, 5));
+            Assert.True(EnviromentForm.EnvChecked());
 
             EnviromentCheck check = new EnviromentCheck();
             Registry.LocalMachine.CreateSubKey("SOFTWARE\\" + EnviromentCheck.UninstallKey + EnviromentCheck.DSDDProductCode);
             Registry.LocalMachine.CreateSubKey("SOFTWARE\\DSDD\\CurrentInstPath");
             Click(env, "CheckEnvButtonRect");
             Assert.False(EnviromentForm.EnvChecked());
-            Assert.True(Find<LinkLabel>(env, "linkLabelInstallPath").Visible);
+            LinkLabel link = Find<LinkLabel>(env, "linkLabelInstallPath");
+            Assert.True(link.Visible);
 
-            check.DeleteMsiInformationALL();
-            check.DeleteRegisterDSDD();
+            // The uninstall worker hands its control changes to the page's own thread.
+            List<int> threads = new List<int>();
+            link.VisibleChanged += (s, e) => threads.Add(System.Threading.Thread.CurrentThread.ManagedThreadId);
+            Assert.Equal(new[] { "卸载完成，务必重启后再安装！" }, CloseBoxes(() =>
+            {
+                typeof(LinkLabel).GetMethod("OnLinkClicked", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) });
+                WaitFor(env, EnviromentForm.EnvChecked);
+            }));
+            Assert.Equal(new[] { System.Threading.Thread.CurrentThread.ManagedThreadId }, threads);
             Assert.Equal("", check.ISDSDDRetainGUID());
             Assert.Null(Registry.LocalMachine.OpenSubKey("SOFTWARE\\DSDD"));
 

@@ -56,6 +56,7 @@ namespace OrderCenter.Tests
             XmlHelper.RemoveXmlNode(cfg, "added");
             Assert.Equal("", XmlHelper.GetXmlAttributeValue(cfg, "added"));
             Assert.Equal("&lt;a&gt;", XmlHelper.XmlReplace("<a>"));
+            Assert.Equal("R&amp;D &amp;lt;", XmlHelper.XmlReplace("R&D &lt;"));
         }
 
         [Fact]
@@ -70,6 +71,7 @@ namespace OrderCenter.Tests
             DataTable grid = handle.GetGridData();
             Assert.Equal(2, grid.Rows.Count);
             Assert.Equal("B", grid.Rows[1]["code"]);
+            Assert.Equal(0, new OmsRefDataHandle("{\"root\":{\"data\":{\"gridData\":{\"recordList\":[]}}}}").GetGridData().Rows.Count);
         }
 
         [Fact]

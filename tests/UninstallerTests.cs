@@ -47,6 +47,9 @@ namespace OrderCenter.Tests
             Assert.False(EnviromentForm.EnvChecked());
             LinkLabel link = (LinkLabel)env.Controls["linkLabelInstallPath"];
             Assert.True(link.Visible);
+            var threads = new System.Collections.Generic.HashSet<int>();
+            link.VisibleChanged += (s, e) => threads.Add(System.Threading.Thread.CurrentThread.ManagedThreadId);
+            env.Controls["labelHideProgressBar"].TextChanged += (s, e) => threads.Add(System.Threading.Thread.CurrentThread.ManagedThreadId);
 
             var boxes = CloseBoxes(() =>
             {
@@ -55,6 +58,7 @@ namespace OrderCenter.Tests
                 WaitFor(env, EnviromentForm.EnvChecked);
             });
             Assert.Equal(new[] { "卸载完成，务必重启后再安装！" }, boxes);
+            Assert.Equal(new[] { System.Threading.Thread.CurrentThread.ManagedThreadId }, threads);
             Assert.Null(Registry.LocalMachine.OpenSubKey(Uninstall + EnviromentCheck.DSDDProductCode));
             Assert.Null(Registry.LocalMachine.OpenSubKey(Uninstall + OtherEntry));
             Assert.NotNull(Registry.LocalMachine.OpenSubKey(Uninstall + "Unrelated"));

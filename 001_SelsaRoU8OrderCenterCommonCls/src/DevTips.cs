@@ -104,7 +104,6 @@ namespace SelsaRo.U8.OrderCenter.CommonCls
         }
         /// <summary>
         /// The owner argument is never passed on, so these boxes are not parented to it.
-        /// MsgType.YesNo has no case here and falls to default, returning Cancel with no box shown.
         /// </summary>
         public static DialogResult ShowMsg(IWin32Window owner, string msg, MsgType msgType)
         {
@@ -121,6 +120,8 @@ namespace SelsaRo.U8.OrderCenter.CommonCls
                     return DialogResult.OK;
                 case MsgType.YesNoCancel:
                     return Information(msg, "请选择", MessageBoxButtons.YesNoCancel, MessageBoxDefaultButton.Button3);
+                case MsgType.YesNo:
+                    return Information(msg, "请选择", MessageBoxButtons.YesNo, MessageBoxDefaultButton.Button2);
                 default:
                     return DialogResult.Cancel;
             }

@@ -339,7 +339,7 @@ namespace DSDDInstallShell
                         this.Close();
                     }
                 }
-                if (this.btRight.Equals("取消"))
+                else if (this.btRight.Equals("取消"))
                 {
                     if (MessageBox.Show("是否要取消安装?", "B2C订单中心", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                         this.Close();
@@ -674,9 +674,11 @@ namespace DSDDInstallShell
             switch (pb.Name.Trim().ToUpper())
             {
                 case "PICTUREBOXCLOSE":
+                    pictureBoxClose.BackgroundImage.Dispose();
                     pictureBoxClose.BackgroundImage = Image.FromFile(Path.Combine(strAppPath, "close_green.png"));
                     break;
                 case "PICTUREBOXMIN":
+                    pictureBoxMin.BackgroundImage.Dispose();
                     pictureBoxMin.BackgroundImage = Image.FromFile(Path.Combine(strAppPath, "min_green.png"));
                     break;
                 default:
@@ -691,9 +693,11 @@ namespace DSDDInstallShell
             switch (pb.Name.Trim().ToUpper())
             {
                 case "PICTUREBOXCLOSE":
+                    pictureBoxClose.BackgroundImage.Dispose();
                     pictureBoxClose.BackgroundImage = Image.FromFile(Path.Combine(strAppPath, "close_red.png"));
                     break;
                 case "PICTUREBOXMIN":
+                    pictureBoxMin.BackgroundImage.Dispose();
                     pictureBoxMin.BackgroundImage = Image.FromFile(Path.Combine(strAppPath, "min_ungreen.png"));
                     break;
                 default:

@@ -44,8 +44,8 @@ namespace DSDDInstallShell
             InitializeComponent();
             CheckEnv = new EnviromentCheck();
             Install = new InstallForm(false);
-            // Turns off the exception WinForms raises when the worker threads below set control
-            // properties directly.
+            // Turns off the exception WinForms raises on cross-thread control access; the worker
+            // threads below hand their control changes to this form's thread instead.
             Control.CheckForIllegalCrossThreadCalls = false;
             labelHideProgressBar.Visible = true;
             linkLabelInstallPath.Visible = false;
@@ -128,7 +128,11 @@ namespace DSDDInstallShell
             g.DrawRectangle(ppRect, rcEnvRect);
             g.DrawRectangle(pRect, CheckEnvButtonRect);
             g.DrawString("环境检测", labelEnviroment.Font, solidBrush_Font, this.Width - 80, this.Height - 25, sf);
-
+            ppRect.Dispose();
+            pRect.Dispose();
+            solidBrush_Font.Dispose();
+            solidBrush.Dispose();
+            sf.Dispose();
         }
 
         private void EnviromentForm_MouseMove(object sender, MouseEventArgs e)
@@ -151,10 +155,10 @@ namespace DSDDInstallShell
         private void EnviromentForm_MouseClick(object sender, MouseEventArgs e)
         {
             Point MousePoint = new Point(e.X, e.Y);
-            bool nettype = false;
+            bool nettype = picNetType == 1;
             bool installtype = false;
-            // The framework check runs only for clicks inside the button; the old-client check
-            // below runs on every click in the form.
+            // The framework check runs only for clicks inside the button, so other clicks keep its
+            // last result; the old-client check below runs on every click in the form.
             if (CheckEnvButtonRect.Contains(MousePoint))
             {
                 if (CheckEnv.CheckNetFramework35())
@@ -190,7 +194,7 @@ namespace DSDDInstallShell
                 installtype = true;
             }
 
-            // Ready only when both checks passed on this click.
+            // Ready only when both checks have passed.
             isEnvChekced = nettype & installtype;
         }
 
@@ -278,36 +282,39 @@ namespace DSDDInstallShell
         }
 
         /// <summary>
-        /// The worker reads isRemove only after its 5-second progress loop, so the value set here
-        /// is what decides whether the installer runs.
+        /// The value of isRemove set here, before the worker starts, decides whether the installer
+        /// runs.
         /// </summary>
         private void StartInstallNet452()
         {
             Control.CheckForIllegalCrossThreadCalls = false;
             thread = new Thread(new ThreadStart(StartInstall452));
             thread.IsBackground = true;
-            thread.Start();
             if (!Install.isSuccessInstalledNET452()) {
-                linkLabelNetFrameWork.Enabled = true;
+                EnviromentCheck.OnControlThread(this, delegate { linkLabelNetFrameWork.Enabled = true; });
                 isRemove = true;
             } else {
-                linkLabelNetFrameWork.Enabled = false;
+                EnviromentCheck.OnControlThread(this, delegate { linkLabelNetFrameWork.Enabled = false; });
                 isRemove = false;
             }
+            thread.Start();
         }
 
         public void StartInstall452()
         {
-            labelHideProgressBar.Visible = false;
-            progressBarUninstall.Visible = true;
-            progressBarUninstall.Minimum = 0;
-            progressBarUninstall.Maximum = 900;
-            progressBarUninstall.Value = 0;
+            EnviromentCheck.OnControlThread(this, delegate
+            {
+                labelHideProgressBar.Visible = false;
+                progressBarUninstall.Visible = true;
+                progressBarUninstall.Minimum = 0;
+                progressBarUninstall.Maximum = 900;
+                progressBarUninstall.Value = 0;
+            });
             // 50 steps of 100 ms, about 5 s, leave the bar at 50 of 900.
             for (int i = 0; i < 50; i++)
             {
                 Thread.Sleep(100);
-                progressBarUninstall.Value += 1;
+                EnviromentCheck.OnControlThread(this, delegate { progressBarUninstall.Value += 1; });
             }
             // Here isRemove true means 4.5.2 was not found, so the bundled installer is run.
             if (isRemove)
@@ -325,38 +332,47 @@ namespace DSDDInstallShell
                 }
                 if (Install.isSuccessInstalledNET452())
                 {
-                    progressBarUninstall.Visible = true;
-                    setPictures(pictureBoxNetFrameWork, 1);
-                    picNetType = 1;
-                    linkLabelNetFrameWork.Visible = false;
+                    EnviromentCheck.OnControlThread(this, delegate
+                    {
+                        progressBarUninstall.Visible = true;
+                        setPictures(pictureBoxNetFrameWork, 1);
+                        picNetType = 1;
+                        linkLabelNetFrameWork.Visible = false;
+                    });
                     isEnvChekced = true;
                     isRemove = false;
                 }
                 else
                 {
-                    progressBarUninstall.Visible = false;
-                    setPictures(pictureBoxNetFrameWork, 0);
-                    picNetType = 0;
-                    linkLabelNetFrameWork.Visible = true;
+                    EnviromentCheck.OnControlThread(this, delegate
+                    {
+                        progressBarUninstall.Visible = false;
+                        setPictures(pictureBoxNetFrameWork, 0);
+                        picNetType = 0;
+                        linkLabelNetFrameWork.Visible = true;
+                    });
                     isEnvChekced = false;
                     isRemove = true;
                 }
             }
             else
             {
-                // Retry runs the whole install sequence again on this same thread.
+                // Retry starts a new install worker, with the flag worked out again.
                 if(MessageBox.Show("安装失败,此操作系统不支持 .NET Framework 4.5.2","B2C订单中心",MessageBoxButtons.RetryCancel,MessageBoxIcon.Error) == System.Windows.Forms.DialogResult.Retry){
-                    StartInstall452();
+                    StartInstallNet452();
                     RunProgressBar();
                 }
-                progressBarUninstall.Visible = true;
-                setPictures(pictureBoxNetFrameWork, 0);
-                picNetType = 0;
-                linkLabelNetFrameWork.Visible = true;
+                EnviromentCheck.OnControlThread(this, delegate
+                {
+                    progressBarUninstall.Visible = true;
+                    setPictures(pictureBoxNetFrameWork, 0);
+                    picNetType = 0;
+                    linkLabelNetFrameWork.Visible = true;
+                });
                 isEnvChekced = false;
             }
-            // Ends the worker from inside itself; nothing after this call runs.
-            thread.Abort();
+            // Ends this worker from inside itself; nothing after this call runs.
+            Thread.CurrentThread.Abort();
         }
 
         private void linkLabelInstallPath_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
@@ -375,9 +391,8 @@ namespace DSDDInstallShell
                 Control.CheckForIllegalCrossThreadCalls = false;
                 thread = new Thread(new ThreadStart(StartUnInstall));
                 thread.IsBackground = true;
-                thread.Start();
-                // The worker reads isRemove after about 0.9 s; true means the old client is still
-                // installed and will be removed.
+                // The worker, started once isRemove is set, reads it; true means the old client is
+                // still installed and will be removed.
                 if (!Install.isSuccessInstalled("{8C90249B-CAA4-4514-8C06-C5AAAA1180CA}"))
                 {
                     isRemove = false;
@@ -386,18 +401,22 @@ namespace DSDDInstallShell
                 {
                     isRemove = true;
                 }
+                thread.Start();
             }
             else {
-                linkLabelInstallPath.Enabled = true;
+                EnviromentCheck.OnControlThread(this, delegate { linkLabelInstallPath.Enabled = true; });
             }
         }
 
         public void RunProgressBar() {
-            labelHideProgressBar.Visible = false;
-            progressBarUninstall.Visible = true;
-            progressBarUninstall.Minimum = 0;
-            progressBarUninstall.Maximum = 1000;
-            progressBarUninstall.Value = 0;
+            EnviromentCheck.OnControlThread(this, delegate
+            {
+                labelHideProgressBar.Visible = false;
+                progressBarUninstall.Visible = true;
+                progressBarUninstall.Minimum = 0;
+                progressBarUninstall.Maximum = 1000;
+                progressBarUninstall.Value = 0;
+            });
             // i runs 0 to 99, so the first pass sleeps 5 ms and the other 99 sleep 10 ms. That is
             // about one second, and the bar ends at 100 of 1000.
             for (int i = 0; i < 100; i++)
@@ -412,27 +431,30 @@ namespace DSDDInstallShell
                     Thread.Sleep(5);
                 else
                     Thread.Sleep(5);
-                progressBarUninstall.Value += 1;
+                EnviromentCheck.OnControlThread(this, delegate { progressBarUninstall.Value += 1; });
             }
-            labelHideProgressBar.Visible = true;
+            EnviromentCheck.OnControlThread(this, delegate { labelHideProgressBar.Visible = true; });
         }
 
         public void StartUnInstall()
         {
-            labelHideProgressBar.Visible = false;
-            progressBarUninstall.Visible = true;
-            progressBarUninstall.Minimum = 0;
-            progressBarUninstall.Maximum = 900;
-            progressBarUninstall.Value = 0;
+            EnviromentCheck.OnControlThread(this, delegate
+            {
+                labelHideProgressBar.Visible = false;
+                progressBarUninstall.Visible = true;
+                progressBarUninstall.Minimum = 0;
+                progressBarUninstall.Maximum = 900;
+                progressBarUninstall.Value = 0;
+            });
             // 90 steps of 10 ms, about 0.9 s, leave the bar at 90 of 900.
             for (int i = 0; i < 90; i++ )
             {
                 Thread.Sleep(10);
-                progressBarUninstall.Value += 1;
+                EnviromentCheck.OnControlThread(this, delegate { progressBarUninstall.Value += 1; });
             }
             if (isRemove)
             {
-                progressBarUninstall.Visible = false;
+                EnviromentCheck.OnControlThread(this, delegate { progressBarUninstall.Visible = false; });
                 EnviromentCheck CheckEnv = new EnviromentCheck();
                 // Cleanup finishes before the prompt, since OK there calls ShutdownMachine.
                 CheckEnv.DeleteMsiInformationALL();
@@ -446,17 +468,23 @@ namespace DSDDInstallShell
                     this.CheckEnv.ShutdownMachine();
                 }
                 Thread.Sleep(500);
-                setPictures(pictureBoxInstallDSDD, 1);
-                picInstallType = 1;
-                linkLabelInstallPath.Visible = false;
+                EnviromentCheck.OnControlThread(this, delegate
+                {
+                    setPictures(pictureBoxInstallDSDD, 1);
+                    picInstallType = 1;
+                    linkLabelInstallPath.Visible = false;
+                });
                 isEnvChekced = true;
             }
             else
             {
-                progressBarUninstall.Visible = true;
-                setPictures(pictureBoxInstallDSDD, 0);
-                picInstallType = 0;
-                linkLabelInstallPath.Visible = true;
+                EnviromentCheck.OnControlThread(this, delegate
+                {
+                    progressBarUninstall.Visible = true;
+                    setPictures(pictureBoxInstallDSDD, 0);
+                    picInstallType = 0;
+                    linkLabelInstallPath.Visible = true;
+                });
                 isEnvChekced = false;
                 // Retry re-enters UnInstallMsi, which starts a new worker.
                 if (MessageBox.Show("卸载失败", "B2C订单中心", MessageBoxButtons.RetryCancel, MessageBoxIcon.Error)
@@ -466,7 +494,7 @@ namespace DSDDInstallShell
                     RunProgressBar();
                 }
             }
-            thread.Abort();
+            Thread.CurrentThread.Abort();
         }
 
         private void labelEnviroment_Click(object sender, EventArgs e)

@@ -78,8 +78,11 @@ namespace DSDDInstallShell
 
         private void SetProgress(string text, int value)
         {
-            labelInstall.Text = text;
-            progressBarInstall.Value = value;
+            EnviromentCheck.OnControlThread(this, delegate
+            {
+                labelInstall.Text = text;
+                progressBarInstall.Value = value;
+            });
         }
 
         //产品是否已在Windows Installer中登记

@@ -129,6 +129,14 @@ namespace DSDDInstallShell
             {
                 BrowserGraphics.DrawString("浏览", this.labelInstallPath.Font, TextBrush, textBoxInputPath.Location.X + textBoxInputPath.Width + 45, textBoxInputPath.Location.Y + 6, drawFormat);
             }
+            Pen.Dispose();
+            Pen2.Dispose();
+            TextBrush.Dispose();
+            BackBrush.Dispose();
+            DisableBrush.Dispose();
+            BrushBrowserButton.Dispose();
+            BrushDiskSpaceButton.Dispose();
+            drawFormat.Dispose();
         }
 
         /// <summary>
@@ -198,6 +206,7 @@ namespace DSDDInstallShell
                     {
                         //有数据库
                         bResult = true;
+                        regkeytcpip.Close();
                     }
                 }
             }
@@ -217,6 +226,7 @@ namespace DSDDInstallShell
                     {
                         //有数据库
                         bResult = true;
+                        regkeytcpip.Close();
                     }
                 }
             }

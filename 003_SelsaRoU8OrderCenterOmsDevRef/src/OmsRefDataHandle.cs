@@ -57,7 +57,9 @@ namespace SelsaRo.U8.OrderCenter.OmsDevRef
             // <controls> element, giving one table with one row per record.
             string json = "{\"controls\":" + jt.ToString() + "}";
             DataSet ds = GetJsonToDataSet(json);
-            table = ds.Tables[0];
+            // An empty record list gives an XML root with no table, and so an empty grid.
+            if (ds.Tables.Count > 0)
+                table = ds.Tables[0];
             return table;
         }
 
@@ -88,8 +90,7 @@ namespace SelsaRo.U8.OrderCenter.OmsDevRef
         /// <returns>返回DataSet数据集</returns>
         private DataSet GetDataSetByXml(string xmlStr)
         {
-            // Returns null both for empty input and on any read error; callers indexing Tables[0]
-            // then throw.
+            // Returns null for empty input; a read error is thrown on to the caller.
             if (string.IsNullOrEmpty(xmlStr) == false)
             {
                 StringReader sr = null;
@@ -106,7 +107,7 @@ namespace SelsaRo.U8.OrderCenter.OmsDevRef
                 }
                 catch (Exception)
                 {
-                    return null;
+                    throw;
                 }
                 finally
                 {

@@ -171,12 +171,12 @@ namespace SelsaRo.U8.OrderCenter.OmsDevRef
         }
 
         /// <summary>
-        /// Escapes for placing text inside XML; "&amp;" is left as is, so an input already holding
-        /// "&amp;lt;" stays unchanged.
+        /// Escapes for placing text inside XML; "&amp;" goes first, so the entities added after it
+        /// are not escaped again.
         /// </summary>
         public static string XmlReplace(string xml)
         {
-            return xml.Replace("<", "&lt;").Replace(">", "&gt;").Replace("'", "&apos;").Replace("\"", "&quot;");
+            return xml.Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace("'", "&apos;").Replace("\"", "&quot;");
         }
     }
 }

@@ -152,6 +152,11 @@ namespace DSDDShellUnInstall
             graphics.DrawRectangle(penDeepGreen, labelEnviromentRect);//绘制深绿色的大框在环境检测中
             graphics.DrawRectangle(penDeKuangGray, CheckEnvButtonRect);//绘制灰色的检测样式框
             graphics.DrawString("环境检测", labelEnviroment.Font, solidWordBlack, this.Width - 80, this.Height - 25, sf);//绘制在环境检测中的字体样式
+            penDeepGreen.Dispose();
+            penDeKuangGray.Dispose();
+            solidWordBlack.Dispose();
+            solidBrush.Dispose();
+            sf.Dispose();
         }
         
         /// <summary>
@@ -308,6 +313,7 @@ namespace DSDDShellUnInstall
             Control.CheckForIllegalCrossThreadCalls = false;//忽略线程安全
             thread = new Thread(StartInstall452);               //实例化一个线程用于安装
             thread.IsBackground = true;
+            isRemove = !Install.isSuccessInstalledNET452();//未安装Net452时才运行安装程序
             thread.Start();//启动线程进行开始安装NetFramework452
         }
         /// <summary>
@@ -315,19 +321,22 @@ namespace DSDDShellUnInstall
         /// </summary>
         public void StartInstall452()
         {
-            labelHideProgressBar.Visible = true;
-            progressBarUninstall.Visible = true;
-            progressBarUninstall.Minimum = 0;
-            // With Maximum 900, the 50 steps below take about 5 s and leave the bar at 50/900.
-            progressBarUninstall.Maximum = 900;
-            progressBarUninstall.Value = 0;
+            EnviromentCheck.OnControlThread(this, delegate
+            {
+                labelHideProgressBar.Visible = true;
+                progressBarUninstall.Visible = true;
+                progressBarUninstall.Minimum = 0;
+                // With Maximum 900, the 50 steps below take about 5 s and leave the bar at 50/900.
+                progressBarUninstall.Maximum = 900;
+                progressBarUninstall.Value = 0;
+            });
             for (int i = 0; i < 50; i++)//循环绘制进度条
             {
                 Thread.Sleep(100);
-                progressBarUninstall.Value += 1;
+                EnviromentCheck.OnControlThread(this, delegate { progressBarUninstall.Value += 1; });
             }
             // The installer runs only when isRemove is set. Otherwise the unsupported-system
-            // message is shown, and Retry re-enters this method.
+            // message is shown, and Retry starts a new install worker.
             if (isRemove)//重新必须安装的线程
             {
                 //安装微软的.NET Frame452
@@ -345,14 +354,14 @@ namespace DSDDShellUnInstall
                 }
                 if (Install.isSuccessInstalledNET452())//当判断Netframework安装成功
                 {
-                    progressBarUninstall.Visible = true;
+                    EnviromentCheck.OnControlThread(this, delegate { progressBarUninstall.Visible = true; });
                     picInstallType = 1;
                     isEnvChekced = true;
                     isRemove = false;
                 }
                 else//安装失败的方式
                 {
-                    progressBarUninstall.Visible = false;
+                    EnviromentCheck.OnControlThread(this, delegate { progressBarUninstall.Visible = false; });
                     picInstallType = 0;
                     isEnvChekced = false;
                     isRemove = true;
@@ -363,14 +372,14 @@ namespace DSDDShellUnInstall
                 if (MessageBox.Show("安装失败,此操作系统不支持 .NET Framework 4.5.2", "B2C订单中心",
                              MessageBoxButtons.RetryCancel, MessageBoxIcon.Error) == DialogResult.Retry)
                 {//如果安装失败点击重试进行安装 
-                    StartInstall452();
+                    StartInstallNet452();
                     RunProgressBar();
                 }
-                progressBarUninstall.Visible = true;
+                EnviromentCheck.OnControlThread(this, delegate { progressBarUninstall.Visible = true; });
                 picInstallType = 0;
                 isEnvChekced = false;
             }
-            thread.Abort();//关闭线程并abort销毁列
+            Thread.CurrentThread.Abort();//关闭本线程并abort销毁列
         }
 
         #endregion
@@ -407,9 +416,8 @@ namespace DSDDShellUnInstall
                 Control.CheckForIllegalCrossThreadCalls = false;//忽略线程安全
                 thread = new Thread(StartUnInstall);
                 thread.IsBackground = true;//线程安装
-                thread.Start(labelHideProgressBar);
-                // This decides isRemove, which StartUnInstall reads to choose between the cleanup
-                // path and the failure path.
+                // This decides isRemove, which StartUnInstall, started after it, reads to choose
+                // between the cleanup path and the failure path.
                 if (Install.isSuccessInstalled("{8C90249B-CAA4-4514-8C06-C5AAAA1180CA}"))//检测DSDD成功的时候
                 {
                     isRemove = true;
@@ -418,20 +426,24 @@ namespace DSDDShellUnInstall
                 {
                     isRemove = false;
                 }
+                thread.Start(labelHideProgressBar);
             }
             else
             {
-                linkLabelInstallPath.Enabled = true;//当卸载失败时
+                EnviromentCheck.OnControlThread(this, delegate { linkLabelInstallPath.Enabled = true; });//当卸载失败时
             }
         }
 
         public void RunProgressBar()
         {
-            labelHideProgressBar.Visible = true;
-            progressBarUninstall.Visible = true;
-            progressBarUninstall.Minimum = 0;
-            progressBarUninstall.Maximum = 1000;
-            progressBarUninstall.Value = 0;
+            EnviromentCheck.OnControlThread(this, delegate
+            {
+                labelHideProgressBar.Visible = true;
+                progressBarUninstall.Visible = true;
+                progressBarUninstall.Minimum = 0;
+                progressBarUninstall.Maximum = 1000;
+                progressBarUninstall.Value = 0;
+            });
             // i = 0 does not sleep, steps 101 to 200 sleep 10 ms and the rest sleep 5 ms: 100*5 +
             // 100*10 + 799*5 = 5495 ms. The bar ends exactly at Maximum 1000.
             for (int i = 0; i < 1000; i++)//循环1000次绘制进度条
@@ -446,10 +458,10 @@ namespace DSDDShellUnInstall
                     Thread.Sleep(5);
                 else
                     Thread.Sleep(5);
-                progressBarUninstall.Value += 1;
+                EnviromentCheck.OnControlThread(this, delegate { progressBarUninstall.Value += 1; });
             }
 
-            labelHideProgressBar.Visible = true;
+            EnviromentCheck.OnControlThread(this, delegate { labelHideProgressBar.Visible = true; });
         }
        
         /// <summary>
@@ -458,20 +470,23 @@ namespace DSDDShellUnInstall
         public void StartUnInstall(Object labelHideProgressBar)
         {
           
-            this.labelHideProgressBar.Visible = true;
-            progressBarUninstall.Visible = true;
-            progressBarUninstall.Minimum = 0;
-            progressBarUninstall.Maximum = 900;
-            progressBarUninstall.Value = 0;
+            EnviromentCheck.OnControlThread(this, delegate
+            {
+                this.labelHideProgressBar.Visible = true;
+                progressBarUninstall.Visible = true;
+                progressBarUninstall.Minimum = 0;
+                progressBarUninstall.Maximum = 900;
+                progressBarUninstall.Value = 0;
+            });
             // 90 steps of 10 ms take about 0.9 s and fill the bar to 90/900, one tenth.
             for (int i = 0; i < 90; i++)//循环绘制进度条
             {
                 Thread.Sleep(10);
-                progressBarUninstall.Value += 1;
+                EnviromentCheck.OnControlThread(this, delegate { progressBarUninstall.Value += 1; });
             }           
             if (isRemove)
             {
-                progressBarUninstall.Visible = false;
+                EnviromentCheck.OnControlThread(this, delegate { progressBarUninstall.Visible = false; });
                 EnviromentCheck envCheckTmp = new EnviromentCheck();
                 // The installer records go first, then files, then folders under the same
                 // ordercenter path, so each folder is emptied before its removal. Registry keys
@@ -492,17 +507,23 @@ namespace DSDDShellUnInstall
                     CheckEnv.ShutdownMachine();//重新启动
                 }
                 Thread.Sleep(50);
-                setPictures(pictureBoxInstallDSDD, 1);//设置为可选的图片
-                picInstallType = 1;
-                linkLabelInstallPath.Visible = false;//设置隐藏路径的显示
+                EnviromentCheck.OnControlThread(this, delegate
+                {
+                    setPictures(pictureBoxInstallDSDD, 1);//设置为可选的图片
+                    picInstallType = 1;
+                    linkLabelInstallPath.Visible = false;//设置隐藏路径的显示
+                });
                 isEnvChekced = true;//判断环境是否被卸载
             }
             else
             {
-                progressBarUninstall.Visible = true;
-                setPictures(pictureBoxInstallDSDD, 0);
-                picInstallType = 0;
-                linkLabelInstallPath.Visible = true;
+                EnviromentCheck.OnControlThread(this, delegate
+                {
+                    progressBarUninstall.Visible = true;
+                    setPictures(pictureBoxInstallDSDD, 0);
+                    picInstallType = 0;
+                    linkLabelInstallPath.Visible = true;
+                });
                 isEnvChekced = false;
                 // Retry starts a fresh uninstall attempt and then runs the progress animation on
                 // this thread.
@@ -513,7 +534,7 @@ namespace DSDDShellUnInstall
                     RunProgressBar();
                 }
             }
-            thread.Abort();
+            Thread.CurrentThread.Abort();
         }
 
         #endregion

@@ -46,7 +46,7 @@ namespace SelsaRo.U8.OrderCenter.CommonCls.CommonMethod
         {
             DataTable retDt = new DataTable();
 
-            string listBodyStr = string.Empty;
+            string listBodyStr = "{}";
 
             // Throws if any level of this path is missing from the template.
             JToken containers= jo["root"]["data"]["gridMeta"]["viewApplication"]["view"]["containers"];
@@ -54,7 +54,7 @@ namespace SelsaRo.U8.OrderCenter.CommonCls.CommonMethod
             foreach (JToken item in containers)
             {
                // If several containers match, the last one wins; if none match, the string stays
-               // empty and the wrapped JSON becomes invalid.
+               // an empty object and an empty table comes back.
                if(
                    (item["cGroupCode"] != null && item["cGroupCode"].ToString() == "Table_3")
                  || (item["cGroupCode"] != null && item["cGroupCode"].ToString() == "bd_projectcardref_head")
@@ -73,7 +73,6 @@ namespace SelsaRo.U8.OrderCenter.CommonCls.CommonMethod
 
             DataSet ds = GetJsonToDataSet(listBodyStr);
 
-            // ds is null when the XML could not be read, so this check throws in that case.
             if (ds.Tables.Contains("controls"))
             {
 
@@ -108,7 +107,7 @@ namespace SelsaRo.U8.OrderCenter.CommonCls.CommonMethod
         /// <returns></returns>
         private static DataSet GetDataSetByXml(string xmlStr)
         {
-            // Returns null both for empty input and for any read failure.
+            // Returns null for empty input; a read failure is thrown on to the caller.
             if (!string.IsNullOrEmpty(xmlStr))
             {
                 StringReader StrStream = null;
@@ -124,9 +123,9 @@ namespace SelsaRo.U8.OrderCenter.CommonCls.CommonMethod
                     ds.ReadXml(Xmlrdr);
                     return ds;
                 }
-                catch (Exception e)
+                catch (Exception)
                 {
-                    return null;
+                    throw;
                 }
                 finally
                 {

@@ -88,7 +88,7 @@ namespace SelsaRo.U8.OrderCenter.CommonCls.CommonMethod
                     {
                         if (argDataTable.Columns.Contains(dc.ColumnName))
                         {
-                            if (dr[dc.ColumnName] == null || dr[dc.ColumnName] == (object)"")
+                            if (dr[dc.ColumnName] == null || Equals(dr[dc.ColumnName], ""))
                             {
                                 continue;
                             }

@@ -118,7 +118,7 @@ namespace WebUpdateClient
                             {
                                 File.SetAttributes(path, FileAttributes.Normal);
                             }
-                            string folder = path.Replace(Path.GetFileName(path), "");
+                            string folder = Path.GetDirectoryName(path);
                             try
                             {
                                 Directory.CreateDirectory(folder);
@@ -127,10 +127,12 @@ namespace WebUpdateClient
                             //创建目录
                             if (data.bin != null && data.bin.Length > 0)
                             {
-                                FileStream fs = File.Create(path);
-                                LogManager.WriteLogFile("创建文件  " + path + "   并写入大小是  " + data.bin.Length + "   这个大的文件" + data.filepath.ToString() );
-                                fs.Write(data.bin, 0, data.bin.Length);
-                                fs.Close();
+                                using (FileStream fs = File.Create(path))
+                                {
+                                    LogManager.WriteLogFile("创建文件  " + path + "   并写入大小是  " + data.bin.Length + "   这个大的文件" + data.filepath.ToString() );
+                                    fs.Write(data.bin, 0, data.bin.Length);
+                                    fs.Close();
+                                }
                                 File.SetLastWriteTimeUtc(path, data.time.ToUniversalTime());
                             }
                             outputDelegate.Invoke("文件'" + info.filepath + "' @ " + info.time.ToUniversalTime() + "升级成功!  " + "\r\n");

@@ -190,7 +190,8 @@ namespace WebUpdateClient
                     {
                         strVersion = "0";
                     }
-                    strVersion = result.data;
+                    else
+                        strVersion = result.data;
                 }
                 catch
                 {

@@ -60,7 +60,7 @@ namespace DSDD.Common
         public bool CheckInstallDSDD(string productCode, Label label)
         {
             bool installed = CheckInstallDSDD(productCode);
-            label.Text = installed ? "检测到旧版本，正在卸载..." : "未检测到旧版本";
+            OnControlThread(label, delegate { label.Text = installed ? "检测到旧版本，正在卸载..." : "未检测到旧版本"; });
             return installed;
         }
 
@@ -77,7 +77,7 @@ namespace DSDD.Common
             if (!Directory.Exists(path)) return;
             foreach (string file in Directory.GetFiles(path, "*", SearchOption.AllDirectories))
             {
-                label.Text = "正在删除" + file;
+                OnControlThread(label, delegate { label.Text = "正在删除" + file; });
                 File.Delete(file);
             }
         }
@@ -167,6 +167,15 @@ namespace DSDD.Common
         public string SoftwareKey()
         {
             return Detect3264() == "64" ? "SOFTWARE\\Wow6432Node\\" : "SOFTWARE\\";
+        }
+
+        //在控件所属的线程上修改控件，安装与卸载的后台线程经此更新界面
+        public static void OnControlThread(Control control, MethodInvoker change)
+        {
+            if (control.InvokeRequired)
+                control.Invoke(change);
+            else
+                change();
         }
 
         private void DeleteKey(string key)
