@@ -76,28 +76,28 @@ namespace SelsaRo.U8.OrderCenter.CommonCls
         /// 最基本的提示窗口，可自定义窗口的基本信息
         /// </summary>
         /// <param name="msg">显示的消息</param>
-        /// <param name="catpion">窗口的标题</param>
+        /// <param name="caption">窗口的标题</param>
         /// <param name="msgType">窗口的类型</param>
         /// <returns>返回类型</returns>
-        public static DialogResult ShowMsgBox(string msg, string catpion, MsgType msgType)
+        public static DialogResult ShowMsgBox(string msg, string caption, MsgType msgType)
         {
             // Question uses OK/Cancel with Cancel as default, so pressing Enter declines;
             // YesNoCancel defaults to Cancel and YesNo to No for the same reason.
             switch (msgType)
             {
                 case MsgType.OK:
-                    return Show(msg, catpion, MessageBoxButtons.OK);
+                    return Show(msg, caption, MessageBoxButtons.OK);
                 case MsgType.Question:
-                    return Question(msg, catpion, MessageBoxButtons.OKCancel, MessageBoxDefaultButton.Button2);
+                    return Question(msg, caption, MessageBoxButtons.OKCancel, MessageBoxDefaultButton.Button2);
                 case MsgType.Warning:
-                    return Warning(msg, catpion, MessageBoxButtons.OK);
+                    return Warning(msg, caption, MessageBoxButtons.OK);
                 case MsgType.Exception:
                     Exception(msg);
                     return DialogResult.OK;
                 case MsgType.YesNoCancel:
-                    return Information(msg, catpion, MessageBoxButtons.YesNoCancel, MessageBoxDefaultButton.Button3);
+                    return Information(msg, caption, MessageBoxButtons.YesNoCancel, MessageBoxDefaultButton.Button3);
                 case MsgType.YesNo:
-                    return Information(msg, catpion, MessageBoxButtons.YesNo, MessageBoxDefaultButton.Button2);
+                    return Information(msg, caption, MessageBoxButtons.YesNo, MessageBoxDefaultButton.Button2);
                 default:
                     return DialogResult.Cancel;
             }

@@ -93,9 +93,7 @@ namespace SelsaRo.U8.OrderCenter.CommonCls.CommonMethod
             // DeserializeXmlNode needs a single root property to produce one XML root element.
             jsonStr = "{\"root\":" + jsonStr + "}";
 
-            XmlDocument xmldoc = new XmlDocument();
-
-            xmldoc = JsonConvert.DeserializeXmlNode(jsonStr);
+            XmlDocument xmldoc = JsonConvert.DeserializeXmlNode(jsonStr);
 
             return GetDataSetByXml(xmldoc.InnerXml);
         }

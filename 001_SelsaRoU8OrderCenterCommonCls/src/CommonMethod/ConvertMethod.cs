@@ -22,7 +22,7 @@ namespace SelsaRo.U8.OrderCenter.CommonCls.CommonMethod
             try
             {
                 if (value.ToString() == "0" || value.ToString() == "")
-                    return (short)0;
+                    return 0;
 
                 return Convert.ToInt16(value);
             }
@@ -77,7 +77,7 @@ namespace SelsaRo.U8.OrderCenter.CommonCls.CommonMethod
             try
             {
                 if (value.ToString() == "0" || value.ToString() == "")
-                    return (long)0;
+                    return 0;
 
                 return Convert.ToInt64(value);
             }

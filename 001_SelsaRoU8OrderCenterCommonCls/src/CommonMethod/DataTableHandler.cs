@@ -31,8 +31,7 @@ namespace SelsaRo.U8.OrderCenter.CommonCls.CommonMethod
                     bool contains = false;
                     foreach (DataRow dr in templeDataTable.Rows)
                     {
-                        string temp = string.Empty;
-                        temp = dr["fieldname"].ToString();
+                        string temp = dr["fieldname"].ToString();
                         // The first layout row whose fieldname matches wins, and the break skips
                         // any later duplicates.
                         if (dc.ColumnName == temp)

@@ -28,8 +28,7 @@ namespace SelsaRo.U8.OrderCenter.CommonCls.CommonMethod
         // json转List对象
         public void TreeConvertList(string json)
         {
-            TreeData tn = new TreeData();
-            tn = Newtonsoft.Json.JsonConvert.DeserializeObject<TreeData>(json);
+            TreeData tn = Newtonsoft.Json.JsonConvert.DeserializeObject<TreeData>(json);
             // The JSON must have a non-null treeData list, otherwise this throws.
             foreach (TreeDataItem tdi in tn.treeData)
             {

@@ -35,7 +35,7 @@ namespace SelsaRo.U8.OrderCenter.CommonCls.Enum
     }
     #endregion
     #region WMS取消状态
-    public enum WMSCAnCElStATUS
+    public enum WMSCancelStatus
     {
         /// <summary>
         /// The member names are the Chinese text, so ToString() returns that text.
