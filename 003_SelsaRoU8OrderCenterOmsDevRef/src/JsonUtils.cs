@@ -15,14 +15,14 @@ namespace SelsaRo.U8.OrderCenter.OmsDevRef
         /// <summary>
         /// 解析JSon响应数据
         /// </summary>
-        /// <param name="jsonReponse">json响应字符串</param>
+        /// <param name="jsonResponse">json响应字符串</param>
         /// <param name="ReInfo">出错信息</param>
         /// <returns>bool</returns>
-        public static bool ParseJsonResponse(string jsonReponse, ref string ReInfo)
+        public static bool ParseJsonResponse(string jsonResponse, ref string ReInfo)
         {
             // The reply must be a JSON object with root.code and, on failure, root.message;
             // otherwise the cast or indexers throw.
-            JObject jObj = (JObject)Newtonsoft.Json.JsonConvert.DeserializeObject(jsonReponse);
+            JObject jObj = (JObject)Newtonsoft.Json.JsonConvert.DeserializeObject(jsonResponse);
             //如果报错，获得出错信息
             string code = jObj["root"]["code"].ToString();
             // Only the exact string "200" counts as success; ReInfo is left untouched then.
@@ -31,8 +31,7 @@ namespace SelsaRo.U8.OrderCenter.OmsDevRef
                 //没有出错
                 return true;
             }
-            string temp = jObj["root"]["message"].ToString();
-            ReInfo = temp;
+            ReInfo = jObj["root"]["message"].ToString();
             return false;
         }
 

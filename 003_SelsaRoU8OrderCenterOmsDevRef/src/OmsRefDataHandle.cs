@@ -79,8 +79,7 @@ namespace SelsaRo.U8.OrderCenter.OmsDevRef
             // An extra "root" wrapper gives DeserializeXmlNode a single root element, which it
             // requires.
             jsonStr = "{\"root\":" + jsonStr + "}";
-            XmlDocument doc = new XmlDocument();
-            doc = (XmlDocument)Newtonsoft.Json.JsonConvert.DeserializeXmlNode(jsonStr);
+            XmlDocument doc = Newtonsoft.Json.JsonConvert.DeserializeXmlNode(jsonStr);
             return GetDataSetByXml(doc.InnerXml);
         }
 

@@ -127,7 +127,7 @@ namespace SelsaRo.U8.OrderCenter.OmsDevRef
             DataTable refcoldt = clmap.GetRefColsDt();
             // The selection column row is added after parsing, so the layout always ends with one
             // extra "selcol" entry.
-            addCheckCloumn(ref refcoldt);
+            addCheckColumn(ref refcoldt);
             DicReturn.Add("refColumnsTB", refcoldt);
             return DicReturn;
         }
@@ -217,9 +217,8 @@ namespace SelsaRo.U8.OrderCenter.OmsDevRef
                 // ordinary list.
                 if (JsonUtils.ParseJsonResponse(returnstr1, ref returnState1))
                 {
-                    XmlDocument doc1 = new XmlDocument();
                     //把得到的字符串转换为XML
-                    doc1 = JsonConvert.DeserializeXmlNode(returnstr1);
+                    XmlDocument doc1 = JsonConvert.DeserializeXmlNode(returnstr1);
                     // Custom-field rows sit under gridData, one level deeper than the other list
                     // responses.
                     return JsonUtils.GetDataTable(doc1.OuterXml, "root/data/gridData/recordList");
@@ -277,9 +276,8 @@ namespace SelsaRo.U8.OrderCenter.OmsDevRef
             string returnState = string.Empty;
             if (JsonUtils.ParseJsonResponse(returnstr, ref returnState))
             {
-                XmlDocument doc = new XmlDocument();
                 //把得到的字符串转换为XML
-                doc = JsonConvert.DeserializeXmlNode(returnstr);
+                XmlDocument doc = JsonConvert.DeserializeXmlNode(returnstr);
                 // Rows come from root/data/recordList. If the service reports an error, its
                 // message is thrown as a plain Exception.
                 return JsonUtils.GetDataTable(doc.OuterXml, "root/data/recordList");
@@ -592,7 +590,7 @@ namespace SelsaRo.U8.OrderCenter.OmsDevRef
         /// Appends a layout row describing the checkbox column. iColWidth is set twice and the last
         /// value, 100, wins. dt must already have every column named here, or the indexer throws.
         /// </summary>
-        private static void addCheckCloumn(ref DataTable dt)
+        private static void addCheckColumn(ref DataTable dt)
         {
             DataRow dr = dt.NewRow();
             dr["iOrder"] = "0";

@@ -60,7 +60,7 @@ namespace SelsaRo.U8.OrderCenter.OmsDevRef
         {
             // Formats as e.g. "/pub/ref/getRefData?terminalType=1&refCode=X"; refCode is not
             // URL-encoded, and a null one leaves "refCode=" empty.
-            return string.Format("{0}", UrlMainPath) + "/" + string.Format("{0}", type) + "/" + string.Format("{0}", Requestfun) + "?terminalType=" + string.Format("{0}", terminalType) + "&refCode=" + string.Format("{0}", refCode);
+            return $"{UrlMainPath}/{type}/{Requestfun}?terminalType={terminalType}&refCode={refCode}";
         }
 
         /// <summary>
