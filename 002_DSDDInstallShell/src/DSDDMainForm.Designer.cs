@@ -67,8 +67,8 @@ namespace DSDDInstallShell
             this.panelTopImage.TabIndex = 0;
             this.panelTopImage.Paint += new System.Windows.Forms.PaintEventHandler(this.panelTopImage_Paint);
             this.panelTopImage.MouseDown += new System.Windows.Forms.MouseEventHandler(this.panelTop_MouseDown);
-            this.panelTopImage.MouseMove += new System.Windows.Forms.MouseEventHandler(this.panelTop_MosuseMove);
-            this.panelTopImage.MouseUp += new System.Windows.Forms.MouseEventHandler(this.panelTop_MosuseUp);
+            this.panelTopImage.MouseMove += new System.Windows.Forms.MouseEventHandler(this.panelTop_MouseMove);
+            this.panelTopImage.MouseUp += new System.Windows.Forms.MouseEventHandler(this.panelTop_MouseUp);
             // 
             // pictureBoxMin
             // 

@@ -89,11 +89,11 @@ namespace DSDDInstallShell
                 this.starY = e.Y;
             }
         }
-        private void panelTop_MosuseUp(object sender, MouseEventArgs e)
+        private void panelTop_MouseUp(object sender, MouseEventArgs e)
         {
             this.down = false;
         }
-        private void panelTop_MosuseMove(object sender, MouseEventArgs e)
+        private void panelTop_MouseMove(object sender, MouseEventArgs e)
         {
             if (this.down)
             {
@@ -107,13 +107,13 @@ namespace DSDDInstallShell
         {
             Rectangle r = this.ClientRectangle;
             Graphics g = e.Graphics;
-            Pen borederPen = new Pen(Color.FromArgb(204, 204, 204), 2);
-            Pen lindPen = new Pen(Color.FromArgb(204, 204, 204), 1);
+            Pen borderPen = new Pen(Color.FromArgb(204, 204, 204), 2);
+            Pen linePen = new Pen(Color.FromArgb(204, 204, 204), 1);
             SolidBrush btBackBrush = new SolidBrush(System.Drawing.Color.Black);
             SolidBrush btDisableBrush = new SolidBrush(Color.FromArgb(204, 204, 204));
-            StringFormat objStringForamt = new StringFormat();
-            objStringForamt.LineAlignment = StringAlignment.Center;
-            objStringForamt.Alignment = StringAlignment.Center;
+            StringFormat objStringFormat = new StringFormat();
+            objStringFormat.LineAlignment = StringAlignment.Center;
+            objStringFormat.Alignment = StringAlignment.Center;
             if (this.isInLeftButton)
             {
                 this.penLeftButton = new Pen(Color.FromArgb(156, 210, 63), 1);
@@ -160,8 +160,8 @@ namespace DSDDInstallShell
             // between cancelling and finishing.
             if (this.isFinished == CommonConst.INSTALL_IS_SUCCESS || this.isFinished == CommonConst.INSTALL_IS_SUCCESS_FILED)
                 this.btRight = "完成";
-            g.DrawRectangle(borederPen, r);
-            g.DrawLine(lindPen, 0, this.Height - 50, this.Width, this.Height - 50);
+            g.DrawRectangle(borderPen, r);
+            g.DrawLine(linePen, 0, this.Height - 50, this.Width, this.Height - 50);
             if (this.isShowLeft == true)
             {
                 btRectLeft = new Rectangle(this.ptClient.X, this.ptClient.Y, btWidth, btHeight);
@@ -169,22 +169,22 @@ namespace DSDDInstallShell
                 g.DrawRectangle(this.penLeftButton, btRectLeft);
 
                 if (isFouthFormShow)
-                    g.DrawString(btLeft, checkBoxAgree.Font, btDisableBrush, this.ptClient.X + 35, this.ptClient.Y + 12, objStringForamt);
+                    g.DrawString(btLeft, checkBoxAgree.Font, btDisableBrush, this.ptClient.X + 35, this.ptClient.Y + 12, objStringFormat);
                 else
-                    g.DrawString(btLeft, checkBoxAgree.Font, btBackBrush, this.ptClient.X + 35, this.ptClient.Y + 12, objStringForamt);
+                    g.DrawString(btLeft, checkBoxAgree.Font, btBackBrush, this.ptClient.X + 35, this.ptClient.Y + 12, objStringFormat);
             }
             btRectMiddle = new Rectangle(this.ptClient.X + 85, this.ptClient.Y, btWidth, btHeight);
             g.FillRectangle(this.btMiddleBrush, btRectMiddle);
             g.DrawRectangle(this.penMiddleButton, btRectMiddle);
             if (!(!this.isCancelAgreement && (this.isEnvChecked || !this.isSecondFormShow) && !isFouthFormShow) || !this.isDiskExists)
-                g.DrawString(btMiddle, checkBoxAgree.Font, btDisableBrush, this.ptClient.X + 120, this.ptClient.Y + 12, objStringForamt);
+                g.DrawString(btMiddle, checkBoxAgree.Font, btDisableBrush, this.ptClient.X + 120, this.ptClient.Y + 12, objStringFormat);
             else
-                g.DrawString(btMiddle, checkBoxAgree.Font, btBackBrush, this.ptClient.X + 120, this.ptClient.Y + 12, objStringForamt);
+                g.DrawString(btMiddle, checkBoxAgree.Font, btBackBrush, this.ptClient.X + 120, this.ptClient.Y + 12, objStringFormat);
             btRectRight = new Rectangle(this.ptClient.X + 170, this.ptClient.Y, btWidth, btHeight);
             g.FillRectangle(this.btRightBrush, btRectRight);
             g.DrawRectangle(this.penRightButton, btRectRight);
 
-            g.DrawString(btRight, checkBoxAgree.Font, btBackBrush, this.ptClient.X + 205, this.ptClient.Y + 12, objStringForamt);
+            g.DrawString(btRight, checkBoxAgree.Font, btBackBrush, this.ptClient.X + 205, this.ptClient.Y + 12, objStringFormat);
 
         }
 
@@ -356,7 +356,7 @@ namespace DSDDInstallShell
                     {
                         FiveForm.FinishInstall();
 
-                        int result = RunNoBlock("sc start U8TaskService");
+                        RunNoBlock("sc start U8TaskService");
                     }
                     else
                     {
@@ -491,7 +491,6 @@ namespace DSDDInstallShell
                         this.FiveForm = new FinishForm();
                         FiveForm.TopLevel = false;
                         this.panelMiddle.Controls.Add(FiveForm);
-                        int c = this.panelMiddle.Controls.Count;
                         this.FiveForm.Show();
                     }
                     catch (Exception ex)
@@ -539,7 +538,7 @@ namespace DSDDInstallShell
             {
                 if (DSDDInstallShell.InstallForm.progressFinished == true)//安装完毕
                 {
-                    if (FouthForm.isSuccessInstalled("{8C90249B-CAA4-4514-8C06-C5AAAA1180CA}"))
+                    if (FouthForm.isSuccessInstalled(EnviromentCheck.DSDDProductCode))
                     {
                         isFinished = CommonConst.INSTALL_IS_SUCCESS;
                     }
@@ -586,8 +585,7 @@ namespace DSDDInstallShell
         }
         public static PathBrowser.SqlLoginInfor GETSqlLoginInfor()
         {
-            PathBrowser.SqlLoginInfor s = m_sqlinfos;
-            return s;
+            return m_sqlinfos;
         }
         /// <summary>
         /// Shows a message and returns false for each rule broken. All the checks run, so several
@@ -605,7 +603,7 @@ namespace DSDDInstallShell
                 //只有数据库实例不为空
                 if (sqldemo == "")
                 {
-                    DialogResult dl = MessageBox.Show("数据库实例不能为空！", "B2C订单中心", MessageBoxButtons.OK, MessageBoxIcon.Question);
+                    MessageBox.Show("数据库实例不能为空！", "B2C订单中心", MessageBoxButtons.OK, MessageBoxIcon.Question);
                     returnType = false;//进度条不显示
                 }
             }
@@ -614,7 +612,7 @@ namespace DSDDInstallShell
                 //数据库实例和数据库密码不能为空
                 if (sqldemo == "" || sqlpassword == "")
                 {
-                    DialogResult dl = MessageBox.Show("数据库实例或者密码不能为空！", "B2C订单中心", MessageBoxButtons.OK, MessageBoxIcon.Question);
+                    MessageBox.Show("数据库实例或者密码不能为空！", "B2C订单中心", MessageBoxButtons.OK, MessageBoxIcon.Question);
                     returnType = false;//进度条不显示
                 }
             }
@@ -628,13 +626,13 @@ namespace DSDDInstallShell
                     Directory.CreateDirectory(sqlpath);//没有目录直接创建目录
                     if (!Directory.Exists(Path.GetDirectoryName(sqlpath)))//连磁盘分区都不存在
                     {
-                        DialogResult dl = MessageBox.Show("数据存放目录不能为空！", "B2C订单中心", MessageBoxButtons.OK, MessageBoxIcon.Question);
+                        MessageBox.Show("数据存放目录不能为空！", "B2C订单中心", MessageBoxButtons.OK, MessageBoxIcon.Question);
                         returnType = false;//进度条不显示
                     }
                 }
                 catch (Exception ec)//不存在的盘符
                 {
-                    DialogResult dl = MessageBox.Show("你输入了不存在的磁盘分区！", "B2C订单中心", MessageBoxButtons.OK, MessageBoxIcon.Question);
+                    MessageBox.Show("你输入了不存在的磁盘分区！", "B2C订单中心", MessageBoxButtons.OK, MessageBoxIcon.Question);
                     returnType = false;//进度条不显示
                 }
             }

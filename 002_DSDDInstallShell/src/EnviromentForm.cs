@@ -21,7 +21,7 @@ namespace DSDDInstallShell
         /// These three are static so a later instance of this form shows the result of an earlier
         /// check.
         /// </summary>
-        private static  Boolean isEnvChekced = false;
+        private static  Boolean isEnvChecked = false;
         private bool isInEnvCheck = false;
         /// <summary>
         /// 1 means passed, 0 means failed, and 100 means not yet checked, which shows no icon.
@@ -86,7 +86,7 @@ namespace DSDDInstallShell
         /// successful install or uninstall.
         /// </summary>
         public static Boolean EnvChecked() {
-            return isEnvChekced;
+            return isEnvChecked;
         }
 
         /// <summary>
@@ -195,7 +195,7 @@ namespace DSDDInstallShell
             }
 
             // Ready only when both checks have passed.
-            isEnvChekced = nettype & installtype;
+            isEnvChecked = nettype & installtype;
         }
 
         private void linkLabelNetFrameWork_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
@@ -268,17 +268,17 @@ namespace DSDDInstallShell
         /// msiexec.exe, otherwise "32". Example: C:\Windows\system32 gives C:\Windows\SysWOW64.
         /// </summary>
         public String Detect3264() {
-            String directoryName = null;
+            String bits = null;
             String direct = Environment.GetFolderPath(Environment.SpecialFolder.System);
             String syswow64 = System.IO.Path.Combine(direct, "..", "SysWOW64");
             if (System.IO.File.Exists(direct + @"\cmd.exe") && System.IO.File.Exists(syswow64 + @"\cmd.exe") && System.IO.File.Exists(syswow64 + @"\msiexec.exe"))
             {
-                directoryName = "64";
+                bits = "64";
             }
             else {
-                directoryName = "32";
+                bits = "32";
             }
-            return directoryName;
+            return bits;
         }
 
         /// <summary>
@@ -339,7 +339,7 @@ namespace DSDDInstallShell
                         picNetType = 1;
                         linkLabelNetFrameWork.Visible = false;
                     });
-                    isEnvChekced = true;
+                    isEnvChecked = true;
                     isRemove = false;
                 }
                 else
@@ -351,7 +351,7 @@ namespace DSDDInstallShell
                         picNetType = 0;
                         linkLabelNetFrameWork.Visible = true;
                     });
-                    isEnvChekced = false;
+                    isEnvChecked = false;
                     isRemove = true;
                 }
             }
@@ -369,7 +369,7 @@ namespace DSDDInstallShell
                     picNetType = 0;
                     linkLabelNetFrameWork.Visible = true;
                 });
-                isEnvChekced = false;
+                isEnvChecked = false;
             }
             // Ends this worker from inside itself; nothing after this call runs.
             Thread.CurrentThread.Abort();
@@ -380,20 +380,19 @@ namespace DSDDInstallShell
             // Disabled so repeated clicks cannot start a second uninstall worker; it is enabled
             // again only when the product is not found.
             linkLabelInstallPath.Enabled = false;
-            EnviromentCheck CheckEnv = new EnviromentCheck();
             UnInstallMsi();
         }
 
         public  void UnInstallMsi()
         {
-            if (CheckEnv.CheckInstallDSDD("{8C90249B-CAA4-4514-8C06-C5AAAA1180CA}"))
+            if (CheckEnv.CheckInstallDSDD(EnviromentCheck.DSDDProductCode))
             {
                 Control.CheckForIllegalCrossThreadCalls = false;
                 thread = new Thread(new ThreadStart(StartUnInstall));
                 thread.IsBackground = true;
                 // The worker, started once isRemove is set, reads it; true means the old client is
                 // still installed and will be removed.
-                if (!Install.isSuccessInstalled("{8C90249B-CAA4-4514-8C06-C5AAAA1180CA}"))
+                if (!Install.isSuccessInstalled(EnviromentCheck.DSDDProductCode))
                 {
                     isRemove = false;
                 }
@@ -474,7 +473,7 @@ namespace DSDDInstallShell
                     picInstallType = 1;
                     linkLabelInstallPath.Visible = false;
                 });
-                isEnvChekced = true;
+                isEnvChecked = true;
             }
             else
             {
@@ -485,7 +484,7 @@ namespace DSDDInstallShell
                     picInstallType = 0;
                     linkLabelInstallPath.Visible = true;
                 });
-                isEnvChekced = false;
+                isEnvChecked = false;
                 // Retry re-enters UnInstallMsi, which starts a new worker.
                 if (MessageBox.Show("卸载失败", "B2C订单中心", MessageBoxButtons.RetryCancel, MessageBoxIcon.Error)
                     == System.Windows.Forms.DialogResult.Retry)

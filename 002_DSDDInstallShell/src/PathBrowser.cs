@@ -7,6 +7,7 @@ using System.Data;
 using Microsoft.Win32;
 using System.Runtime.InteropServices;
 using DSDD.Common;
+using DSDD.Const;
 
 
 namespace DSDDInstallShell
@@ -86,7 +87,6 @@ namespace DSDDInstallShell
 
             InputTextBoxRect = new Rectangle(textBoxInputPath.Location.X - 2, textBoxInputPath.Location.Y - 4, textBoxInputPath.Width + 2, textBoxInputPath.Height + 5);
 
-            int x = this.Width;
             BrowserButton = new Rectangle(textBoxInputPath.Location.X + textBoxInputPath.Width + 10, textBoxInputPath.Location.Y - 4, 70, 21);
             DiskCaptionButton = new Rectangle(textBoxInputPath.Location.X + textBoxInputPath.Width + 10, textBoxInputPath.Location.Y + 27, 70, 21);
 
@@ -177,8 +177,7 @@ namespace DSDDInstallShell
         /// </summary>
         public bool IsSetUpSqlserver()
         {
-            bool issetup = false;
-            issetup = JudgetIsSatisfyJianKongPinTaiEnvCheck();
+            bool issetup = JudgetIsSatisfyJianKongPinTaiEnvCheck();
             return issetup;
         }
 
@@ -255,17 +254,17 @@ namespace DSDDInstallShell
         /// </summary>
         public int GetInstallType() 
         {
-            int result = 1; //dsdd_all
+            int result = (int)SETUP_TYPE.SETUP_TYPE_ALL; //dsdd_all
             if (this.radioButtonAllProduct.Checked == true)
             {
                 m_checktypeAllprocuct = true;
-                result = 1;// 1 全部产品信息
+                result = (int)SETUP_TYPE.SETUP_TYPE_ALL;// 1 全部产品信息
             }
 
             if(this.radioButtonClient.Checked==true)
 	        {
                 m_checktypeClientprocuct = true;
-                result = 3;// 3 客户端
+                result = (int)SETUP_TYPE.SETUP_TYPE_STATION;// 3 客户端
 	        }
             return result;
         }
@@ -293,12 +292,12 @@ namespace DSDDInstallShell
 
             if (this.radioButtonAllProduct.Checked == true)
             {
-                infor.setuptype = 1;
+                infor.setuptype = (int)SETUP_TYPE.SETUP_TYPE_ALL;
             }
 
             if (this.radioButtonClient.Checked == true)
             {
-                infor.setuptype = 3;
+                infor.setuptype = (int)SETUP_TYPE.SETUP_TYPE_STATION;
             }
 
             infor.sqlconnectionstr = this.GetConnectString();
@@ -410,7 +409,6 @@ namespace DSDDInstallShell
             DriveInfo[] allDrives = DriveInfo.GetDrives();
             foreach (DriveInfo d in allDrives)
             {
-                string td = d.DriveType.ToString();
                 // Only fixed drives count. A removable or network root leaves Space at 0.
                 if (d.Name.Equals(disk, StringComparison.OrdinalIgnoreCase)&&(d.DriveType.ToString()).Equals("FIXED",StringComparison.OrdinalIgnoreCase))
                 {
