@@ -28,7 +28,7 @@ namespace DSDDShellUnInstall
         /// <summary>
         /// Static, so EnvChecked() reports the last result across every form instance.
         /// </summary>
-        private static bool isEnvChekced = false;//检测环境是否安装的bool值
+        private static bool isEnvChecked = false;//检测环境是否安装的bool值
 
         /// <summary>
         /// 1 means success, 0 means failure, and 100 means no picture is shown.
@@ -42,19 +42,19 @@ namespace DSDDShellUnInstall
         private string isdintalldirisd = "";//安装路径
         private string isdintalldiru8 = "";
 
-        public delegate void SetLableText(string strshow);
+        public delegate void SetLabelText(string strshow);
 
-        public void SetLableHideProgressBar(String strshow)
+        public void SetLabelHideProgressBar(String strshow)
         {
             labelHideProgressBar.Text = strshow;
             labelHideProgressBar.Visible = true;
             this.Invalidate(); 
         }
 
-        public static void SetLabelVaule(String strshow)
+        public static void SetLabelValue(String strshow)
         {
             EnviromentForm enviromentForm = new EnviromentForm();
-            enviromentForm.SetLableHideProgressBar(strshow);
+            enviromentForm.SetLabelHideProgressBar(strshow);
            
         }
 
@@ -92,7 +92,7 @@ namespace DSDDShellUnInstall
         /// <returns>返回环境检测结果的bool值</returns>
         public static bool EnvChecked()
         {
-            return isEnvChekced;
+            return isEnvChecked;
         }
 
         /// <summary>
@@ -210,7 +210,7 @@ namespace DSDDShellUnInstall
                 linkLabelInstallPath.Visible = false;
                 bresultTmp = true;
             }
-            isEnvChekced = bresultTmp;
+            isEnvChecked = bresultTmp;
             #endregion
         }
 
@@ -356,14 +356,14 @@ namespace DSDDShellUnInstall
                 {
                     EnviromentCheck.OnControlThread(this, delegate { progressBarUninstall.Visible = true; });
                     picInstallType = 1;
-                    isEnvChekced = true;
+                    isEnvChecked = true;
                     isRemove = false;
                 }
                 else//安装失败的方式
                 {
                     EnviromentCheck.OnControlThread(this, delegate { progressBarUninstall.Visible = false; });
                     picInstallType = 0;
-                    isEnvChekced = false;
+                    isEnvChecked = false;
                     isRemove = true;
                 }
             }
@@ -377,7 +377,7 @@ namespace DSDDShellUnInstall
                 }
                 EnviromentCheck.OnControlThread(this, delegate { progressBarUninstall.Visible = true; });
                 picInstallType = 0;
-                isEnvChekced = false;
+                isEnvChecked = false;
             }
             Thread.CurrentThread.Abort();//关闭本线程并abort销毁列
         }
@@ -393,7 +393,6 @@ namespace DSDDShellUnInstall
         private void linkLabelInstallPath_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             linkLabelInstallPath.Enabled = false;//设置该控件不可用
-            EnviromentCheck envCheck = new EnviromentCheck();//环境检测
             
                 
                 UnInstallMsi(labelHideProgressBar);//卸载MSI
@@ -410,7 +409,7 @@ namespace DSDDShellUnInstall
 
             // This is the product code of the old version's MSI package, and the same code is
             // checked again after the worker starts.
-            if (CheckEnv.CheckInstallDSDD("{8C90249B-CAA4-4514-8C06-C5AAAA1180CA}"
+            if (CheckEnv.CheckInstallDSDD(EnviromentCheck.DSDDProductCode
                 , labelHideProgressBar as Label))//检测DSDD框架没有的时候
             {
                 Control.CheckForIllegalCrossThreadCalls = false;//忽略线程安全
@@ -418,7 +417,7 @@ namespace DSDDShellUnInstall
                 thread.IsBackground = true;//线程安装
                 // This decides isRemove, which StartUnInstall, started after it, reads to choose
                 // between the cleanup path and the failure path.
-                if (Install.isSuccessInstalled("{8C90249B-CAA4-4514-8C06-C5AAAA1180CA}"))//检测DSDD成功的时候
+                if (Install.isSuccessInstalled(EnviromentCheck.DSDDProductCode))//检测DSDD成功的时候
                 {
                     isRemove = true;
                 }
@@ -513,7 +512,7 @@ namespace DSDDShellUnInstall
                     picInstallType = 1;
                     linkLabelInstallPath.Visible = false;//设置隐藏路径的显示
                 });
-                isEnvChekced = true;//判断环境是否被卸载
+                isEnvChecked = true;//判断环境是否被卸载
             }
             else
             {
@@ -524,7 +523,7 @@ namespace DSDDShellUnInstall
                     picInstallType = 0;
                     linkLabelInstallPath.Visible = true;
                 });
-                isEnvChekced = false;
+                isEnvChecked = false;
                 // Retry starts a fresh uninstall attempt and then runs the progress animation on
                 // this thread.
                 if (MessageBox.Show("卸载失败", "B2C订单中心",
