@@ -30,11 +30,6 @@ namespace WebUpdateClient
             }
             catch (Exception e)
             {
-                var response = new HttpResponseMessage(HttpStatusCode.InternalServerError)
-                {
-                    Content = new StringContent(e.ToString()),
-                    ReasonPhrase = "error"
-                };
                 return "error";
             }
         }

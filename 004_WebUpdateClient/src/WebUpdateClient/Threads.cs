@@ -35,9 +35,9 @@ namespace WebUpdateClient
         {
             LogManager.WriteLogFile("Do()！");
             int num = 0;
-            var numUpdate = GetNumberToUpdate(); 
-            if (numUpdate != null)
-                num =  numUpdate.Count;
+            var needUpdates = GetNumberToUpdate(); 
+            if (needUpdates != null)
+                num =  needUpdates.Count;
             int index = 0;
             ArrayList runProcessName = new ArrayList(); 
             //流程控制
@@ -81,7 +81,7 @@ namespace WebUpdateClient
 
 
             int i = 0;
-            foreach (UpdateInfo info in numUpdate)
+            foreach (UpdateInfo info in needUpdates)
             {
                 i++;
                 LogManager.WriteLogFile(" UpdateWebServiceClient 第 "+i+" 个  " + info.filepath.ToString() + "  " + info.targetpath.ToString()+"  下载时间  "+info.time.ToString());
@@ -255,7 +255,6 @@ namespace WebUpdateClient
                 {
                     //循环关闭程序
                     //set file path
-                    XmlDocument configFile = new XmlDocument();
                     XmlDocument m_xmlDoc = new XmlDocument();
                     string configPath = Application.StartupPath + "\\EBSpusConfig.xml";
                     m_xmlDoc.Load(configPath);
@@ -292,7 +291,6 @@ namespace WebUpdateClient
                 {
                     //循环关闭程序
                     //set file path
-                    XmlDocument configFile = new XmlDocument();
                     XmlDocument m_xmlDoc = new XmlDocument();
                     string configPath = Application.StartupPath + "\\EBSpusConfig.xml";
                     m_xmlDoc.Load(configPath);

@@ -89,11 +89,11 @@ namespace WebUpdateClient
         /// </summary>
         public string GetUpdateVersion(string requestType)
         {
-            string ret = _url + "/GetSeverVersion?type=CSC";
+            string url = _url + "/GetSeverVersion?type=CSC";
             string str = "0";
             try
             {
-                str = _helper.Get(ret);
+                str = _helper.Get(url);
             }
             catch (Exception e) {
                 return "0";
@@ -108,7 +108,6 @@ namespace WebUpdateClient
 
             if (type == "EBServerCSC")
             {
-                XmlDocument xd = new XmlDocument();
                 XmlDocument m_xmlDoc = new XmlDocument();
                 string configPath = Application.StartupPath + "\\EBSpusConfig.xml";
                 m_xmlDoc.Load(configPath);
