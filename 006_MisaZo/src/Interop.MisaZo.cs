@@ -5,7 +5,7 @@ namespace MisaZo
     /// its COM interface and returns a VARIANT.
     /// </summary>
     [global::System.Runtime.InteropServices.ComImport]
-    [global::System.Runtime.InteropServices.TypeLibType((short)4304)]
+    [global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FHidden | global::System.Runtime.InteropServices.TypeLibTypeFlags.FDual | global::System.Runtime.InteropServices.TypeLibTypeFlags.FNonExtensible | global::System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     [global::System.Runtime.InteropServices.Guid("606860DF-3581-495F-9A7A-C6ADF85FBBED")]
     public interface _clsFixedLabeStates
     {
@@ -20,7 +20,7 @@ namespace MisaZo
     /// to 1610809356.
     /// </summary>
     [global::System.Runtime.InteropServices.ComImport]
-    [global::System.Runtime.InteropServices.TypeLibType((short)4304)]
+    [global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FHidden | global::System.Runtime.InteropServices.TypeLibTypeFlags.FDual | global::System.Runtime.InteropServices.TypeLibTypeFlags.FNonExtensible | global::System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     [global::System.Runtime.InteropServices.Guid("B8C873D5-0D53-4E0A-A272-BD753488C852")]
     public interface _clsRectTracker
     {
@@ -58,7 +58,7 @@ namespace MisaZo
     /// reach only those six members.
     /// </summary>
     [global::System.Runtime.InteropServices.ComImport]
-    [global::System.Runtime.InteropServices.TypeLibType((short)4304)]
+    [global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FHidden | global::System.Runtime.InteropServices.TypeLibTypeFlags.FDual | global::System.Runtime.InteropServices.TypeLibTypeFlags.FNonExtensible | global::System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     [global::System.Runtime.InteropServices.Guid("6D790942-E920-414F-BE5C-3D57B0D27C53")]
     public interface _clsTableState
     {
@@ -103,7 +103,7 @@ namespace MisaZo
     }
 
     [global::System.Runtime.InteropServices.ComImport]
-    [global::System.Runtime.InteropServices.TypeLibType((short)4304)]
+    [global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FHidden | global::System.Runtime.InteropServices.TypeLibTypeFlags.FDual | global::System.Runtime.InteropServices.TypeLibTypeFlags.FNonExtensible | global::System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     [global::System.Runtime.InteropServices.Guid("40249287-D3B8-4E92-A249-FF7DD5349ECF")]
     public interface _clsTemplState
     {
@@ -127,7 +127,7 @@ namespace MisaZo
     }
 
     [global::System.Runtime.InteropServices.ComImport]
-    [global::System.Runtime.InteropServices.TypeLibType((short)4304)]
+    [global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FHidden | global::System.Runtime.InteropServices.TypeLibTypeFlags.FDual | global::System.Runtime.InteropServices.TypeLibTypeFlags.FNonExtensible | global::System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     [global::System.Runtime.InteropServices.Guid("4A0C2091-F339-453D-BBC6-38342EC83739")]
     public interface _clsVoucher85
     {
@@ -150,7 +150,7 @@ namespace MisaZo
     }
 
     [global::System.Runtime.InteropServices.ComImport]
-    [global::System.Runtime.InteropServices.TypeLibType((short)4304)]
+    [global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FHidden | global::System.Runtime.InteropServices.TypeLibTypeFlags.FDual | global::System.Runtime.InteropServices.TypeLibTypeFlags.FNonExtensible | global::System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     [global::System.Runtime.InteropServices.Guid("60B339D3-4CCB-492C-8CFC-20FB8918545A")]
     public interface _clsdef
     {
@@ -192,13 +192,13 @@ namespace MisaZo
     }
 
     /// <summary>
-    /// This is the creatable COM class, found by its own Guid. ClassInterface((short)0) means no
+    /// This is the creatable COM class, found by its own Guid. ClassInterfaceType.None means no
     /// class interface is generated, so members are reached through the interfaces listed here.
     /// </summary>
     [global::System.Runtime.InteropServices.ComImport]
     [global::System.Runtime.InteropServices.Guid("E2CF59DE-0806-44A4-809B-D4EEBE40DF37")]
-    [global::System.Runtime.InteropServices.TypeLibType((short)2)]
-    [global::System.Runtime.InteropServices.ClassInterface((short)0)]
+    [global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
+    [global::System.Runtime.InteropServices.ClassInterface(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
     public class clsFixedLabeStatesClass : _clsFixedLabeStates, clsFixedLabeStates
     {
         /// <summary>
@@ -217,8 +217,8 @@ namespace MisaZo
     /// serve as the _ITracker implementation, while Draw and the later members have no DispIds.
     /// </summary>
     [global::System.Runtime.InteropServices.ComImport]
-    [global::System.Runtime.InteropServices.TypeLibType((short)2)]
-    [global::System.Runtime.InteropServices.ClassInterface((short)0)]
+    [global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
+    [global::System.Runtime.InteropServices.ClassInterface(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
     [global::System.Runtime.InteropServices.Guid("257F64A0-5CC9-4AE7-9471-D69C7B51B73C")]
     public class clsRectTrackerClass : _clsRectTracker, clsRectTracker, _ITracker
     {
@@ -366,8 +366,8 @@ namespace MisaZo
     /// SaveToXMLNode.
     /// </summary>
     [global::System.Runtime.InteropServices.ComImport]
-    [global::System.Runtime.InteropServices.TypeLibType((short)2)]
-    [global::System.Runtime.InteropServices.ClassInterface((short)0)]
+    [global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
+    [global::System.Runtime.InteropServices.ClassInterface(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
     [global::System.Runtime.InteropServices.Guid("53B959D6-C376-47B9-9C13-C5189D69F6D4")]
     public class clsTableStateClass : _clsTableState, clsTableState
     {
@@ -403,8 +403,8 @@ namespace MisaZo
     /// directions.
     /// </summary>
     [global::System.Runtime.InteropServices.ComImport]
-    [global::System.Runtime.InteropServices.TypeLibType((short)2)]
-    [global::System.Runtime.InteropServices.ClassInterface((short)0)]
+    [global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
+    [global::System.Runtime.InteropServices.ClassInterface(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
     [global::System.Runtime.InteropServices.Guid("40BD4669-99A8-4543-B6B6-856AA4FE4F5C")]
     public class clsTemplStateClass : _clsTemplState, clsTemplState
     {
@@ -423,9 +423,9 @@ namespace MisaZo
     /// Mirrors _clsVoucher85, including the optional and default parameters of ShowWindow.
     /// </summary>
     [global::System.Runtime.InteropServices.ComImport]
-    [global::System.Runtime.InteropServices.ClassInterface((short)0)]
+    [global::System.Runtime.InteropServices.ClassInterface(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
     [global::System.Runtime.InteropServices.Guid("FDBCAFD2-EA51-4DA7-8B37-8E937062BEAD")]
-    [global::System.Runtime.InteropServices.TypeLibType((short)2)]
+    [global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
     public class clsVoucher85Class : _clsVoucher85, clsVoucher85
     {
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
@@ -438,12 +438,12 @@ namespace MisaZo
     }
 
     /// <summary>
-    /// TypeLibType 16 marks this as a hidden interface. Besides ShowWindow and ShowWindow1 it adds
+    /// TypeLibTypeFlags.FHidden marks this as a hidden interface. Besides ShowWindow and ShowWindow1 it adds
     /// a Token string property under DispId 1745027073.
     /// </summary>
     [global::System.Runtime.InteropServices.ComImport]
     [global::System.Runtime.InteropServices.Guid("D3B896BF-B682-4E19-A705-0315486EBEC7")]
-    [global::System.Runtime.InteropServices.TypeLibType((short)16)]
+    [global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
     public interface clsVoucher85___v0
     {
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
